@@ -14,7 +14,6 @@ using Brarovo.Framework.UI.Common;
 using Brarovo.Input.Processors;
 using Brarovo.Input.Processors.Services.Keyboard;
 using Brarovo.UI.Common.Controls.BrarovoGrid;
-using Brarovo.UI.Common.Gui.Icons;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.NomenclatureManagement.Properties;
 using Container = Brarovo.Data.Container;

@@ -5,8 +5,6 @@ using Brarovo.Common.Statistics;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
-using Brarovo.Framework.Properties;
-using Brarovo.Framework.Windows;
 using Brarovo.UI.Common;
 using Brarovo.UI.Common.Controls.ChildWindow;
 using Brarovo.UI.NomenclatureManagement.Managers;

@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brarovo.Common.Extensions;
 using Brarovo.Data;
-using Brarovo.Data.Print;
-using Brarovo.Data.Print.Models;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.Data;
 using Brarovo.Framework.Localization;
-using Brarovo.Framework.Windows;
 using Brarovo.UI.Common.Helpers;
 using Brarovo.UI.NomenclatureManagement.Properties;
 using System.Text;
 using log4net;
 using Brarovo.UI.NomenclatureManagement.Managers;
-using Brarovo.UI.Common.Operations;
 using Brarovo.UI.Common.Controls.ChildWindow;
 
 namespace Brarovo.UI.NomenclatureManagement

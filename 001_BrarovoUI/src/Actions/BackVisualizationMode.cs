@@ -1,0 +1,11 @@
+namespace Brarovo.BackApi.Core
+{
+    /// <summary>
+    /// How the back office is shown to its user.
+    /// </summary>
+    public enum BackVisualizationMode
+    {
+        Local,
+        Remoting
+    }
+}

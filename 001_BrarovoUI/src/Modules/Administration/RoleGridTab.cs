@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Administration
+{
+    public class RoleGridTab : BrarovoTabPage
+    {
+        public RoleGridTab(string caption) : base(caption)
+        {
+        }
+    }
+}

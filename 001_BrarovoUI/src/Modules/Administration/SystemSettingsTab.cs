@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Administration
+{
+    public class SystemSettingsTab : BrarovoTabPage
+    {
+        public SystemSettingsTab(string caption) : base(caption)
+        {
+        }
+    }
+}

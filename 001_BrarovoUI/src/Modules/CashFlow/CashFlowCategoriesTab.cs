@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.CashFlow
+{
+    public class CashFlowCategoriesTab : BrarovoTabPage
+    {
+        public CashFlowCategoriesTab(string caption) : base(caption)
+        {
+        }
+    }
+}

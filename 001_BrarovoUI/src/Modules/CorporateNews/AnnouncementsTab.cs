@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.CorporateNews
+{
+    public class AnnouncementsTab : BrarovoTabPage
+    {
+        public AnnouncementsTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Egais
+{
+    public class EgaisDocumentsTabPage : BrarovoTabPage
+    {
+        public EgaisDocumentsTabPage(string caption) : base(caption)
+        {
+        }
+    }
+}

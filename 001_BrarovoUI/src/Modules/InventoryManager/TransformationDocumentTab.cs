@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.InventoryManager
+{
+    public class TransformationDocumentTab : BrarovoTabPage
+    {
+        public TransformationDocumentTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Invoices
+{
+    public class IncomingInvoiceTab : BrarovoTabPage
+    {
+        public IncomingInvoiceTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Invoices
+{
+    public class ReturnedInvoiceTabPage : BrarovoTabPage
+    {
+        public ReturnedInvoiceTabPage(string caption) : base(caption)
+        {
+        }
+    }
+}

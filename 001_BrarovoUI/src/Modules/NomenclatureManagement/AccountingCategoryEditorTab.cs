@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.NomenclatureManagement
+{
+    public class AccountingCategoryEditorTab : BrarovoTabPage
+    {
+        public AccountingCategoryEditorTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+
+namespace Brarovo.UI.PaymentSchedule
+{
+    public class PaymentScheduleManagerControl : XtraUserControl
+    {
+        public PaymentScheduleManagerControl()
+        {
+        }
+    }
+}

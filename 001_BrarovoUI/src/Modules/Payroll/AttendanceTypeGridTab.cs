@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Payroll
+{
+    public class AttendanceTypeGridTab : BrarovoTabPage
+    {
+        public AttendanceTypeGridTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Payroll
+{
+    public class BonusGridTab : BrarovoTabPage
+    {
+        public BonusGridTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.PurchasesDeviationsReport
+{
+    public class PurchasesDeviationsReportTab : BrarovoTabPage
+    {
+        public PurchasesDeviationsReportTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brarovo.UI.Reports
+{
+    public enum CounteragentSummaryReportMode
+    {
+        Summary,
+        Client,
+        Personnel
+    }
+}

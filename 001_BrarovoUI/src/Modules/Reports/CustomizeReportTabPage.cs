@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Reports
+{
+    public class CustomizeReportTabPage : BrarovoTabPage
+    {
+        public CustomizeReportTabPage(string caption) : base(caption)
+        {
+        }
+    }
+}

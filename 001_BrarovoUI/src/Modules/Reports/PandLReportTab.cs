@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Reports
+{
+    public class PandLReportTab : BrarovoTabPage
+    {
+        public PandLReportTab(string caption) : base(caption)
+        {
+        }
+    }
+}

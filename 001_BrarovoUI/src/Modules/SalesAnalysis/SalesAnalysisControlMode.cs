@@ -1,0 +1,7 @@
+namespace Brarovo.UI.SalesAnalysis
+{
+    public enum SalesAnalysisControlMode
+    {
+        AbcXyzAnalysis
+    }
+}

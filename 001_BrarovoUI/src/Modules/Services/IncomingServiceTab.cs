@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Services
+{
+    public class IncomingServiceTab : BrarovoTabPage
+    {
+        public IncomingServiceTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Services
+{
+    public class OutgoingServiceTab : BrarovoTabPage
+    {
+        public OutgoingServiceTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.NomenclatureManagement.SourceNature
+{
+    public class SourceNaturesListTab : BrarovoTabPage
+    {
+        public SourceNaturesListTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.StartPage
+{
+    public class OnlineDocumentationPageTab : BrarovoTabPage
+    {
+        public OnlineDocumentationPageTab(string caption) : base(caption)
+        {
+        }
+    }
+}

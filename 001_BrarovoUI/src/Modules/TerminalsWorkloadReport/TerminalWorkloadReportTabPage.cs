@@ -1,0 +1,13 @@
+using Brarovo.UI.Common;
+using Brarovo.UI.Properties;
+
+namespace Brarovo.Configuration.DeliverySettings.TerminalsWorkloadReport
+{
+    public class TerminalWorkloadReportTabPage : BrarovoTabPage
+    {
+        public TerminalWorkloadReportTabPage()
+            : base(CommonBackOfficeResources.TerminalWorkloadReportTabPageCaption)
+        {
+        }
+    }
+}

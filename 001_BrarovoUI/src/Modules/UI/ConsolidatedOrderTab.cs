@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI
+{
+    public class ConsolidatedOrderTab : BrarovoTabPage
+    {
+        public ConsolidatedOrderTab(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Brarovo.UI.Common;
+
+namespace Brarovo.UI.Egais.Unseal
+{
+    public class EgaisUnsealReportTabPage : BrarovoTabPage
+    {
+        public EgaisUnsealReportTabPage(string caption) : base(caption)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brarovo.Framework.Common
+{
+    public static class ServiceClientFactory
+    {
+        public static StoreServiceClient StoreService { get; } = new StoreServiceClient();
+    }
+}

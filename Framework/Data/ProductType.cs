@@ -1,0 +1,11 @@
+namespace Brarovo.Data
+{
+    public enum ProductType
+    {
+        GOODS,
+        DISH,
+        PREPARED,
+        MODIFIER,
+        SERVICE
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brarovo.Data
+{
+    public enum UserType
+    {
+        EMPLOYEE,
+        SUPPLIER,
+        BRDUSER
+    }
+}

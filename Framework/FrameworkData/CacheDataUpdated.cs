@@ -1,0 +1,4 @@
+namespace Brarovo.Framework.Data
+{
+    public delegate void CacheDataUpdated<T>(T data);
+}

@@ -1,0 +1,108 @@
+// Stand-in for the DevExpress WinForms controls: the base of the editors, hosting one WinForms control.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors;
+
+public class BaseEdit : Control
+{
+    private ErrorProvider errorProvider;
+    private string errorText;
+    private object editValue;
+
+    public event EventHandler EditValueChanged;
+
+    public RepositoryItem Properties { get; private set; }
+
+    public virtual object EditValue
+    {
+        get => editValue;
+        set
+        {
+            if (!Equals(editValue, value))
+            {
+                editValue = value;
+                RaiseEditValueChanged();
+            }
+        }
+    }
+
+    public string ErrorText
+    {
+        get => errorText;
+        set
+        {
+            errorText = value;
+            if (errorProvider == null && !string.IsNullOrEmpty(value))
+            {
+                errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+            }
+            errorProvider?.SetError(this, value ?? string.Empty);
+        }
+    }
+
+    protected override Size DefaultSize => new Size(100, 20);
+
+    internal Control Inner { get; private set; }
+
+    internal void Host(Control control)
+    {
+        Inner = control;
+        control.Dock = DockStyle.Fill;
+        Controls.Add(control);
+    }
+
+    /// <summary>Makes the editor use the given repository item as its Properties (null detaches it).</summary>
+    internal void Attach(RepositoryItem item)
+    {
+        if (Properties != null)
+        {
+            Properties.PropertiesChanged -= OnPropertiesChanged;
+        }
+        Properties = item;
+        if (item != null)
+        {
+            item.PropertiesChanged += OnPropertiesChanged;
+            ApplyProperties();
+        }
+    }
+
+    internal virtual void ApplyProperties()
+    {
+        if (Inner != null)
+        {
+            Properties.Appearance.ApplyTo(Inner);
+        }
+    }
+
+    internal void RaiseEditValueChanged() => EditValueChanged?.Invoke(this, EventArgs.Empty);
+
+    protected override void OnGotFocus(EventArgs e)
+    {
+        base.OnGotFocus(e);
+        if (Inner != null && Inner.CanFocus)
+        {
+            Inner.Focus();
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            Attach(null);
+            errorProvider?.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void OnPropertiesChanged(object sender, EventArgs e)
+    {
+        if (!IsDisposed)
+        {
+            ApplyProperties();
+        }
+    }
+}

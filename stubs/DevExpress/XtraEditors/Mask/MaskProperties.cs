@@ -1,0 +1,19 @@
+// Stand-in for the DevExpress WinForms controls: the input mask of a text editor.
+namespace DevExpress.XtraEditors.Mask;
+
+public class MaskProperties
+{
+    public string EditMask { get; set; }
+
+    public MaskType MaskType { get; set; } = MaskType.None;
+
+    /// <summary>True when the text is allowed: only RegEx masks are checked, against the whole text.</summary>
+    internal bool Accepts(string text)
+    {
+        if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask))
+        {
+            return true;
+        }
+        return System.Text.RegularExpressions.Regex.IsMatch(text ?? string.Empty, "^(?:" + EditMask + ")$");
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress WinForms controls: kinds of input masks.
+namespace DevExpress.XtraEditors.Mask;
+
+public enum MaskType
+{
+    None,
+    Numeric,
+    DateTime,
+    DateTimeAdvancingCaret,
+    RegEx,
+    Regular,
+    Simple,
+    Custom
+}
