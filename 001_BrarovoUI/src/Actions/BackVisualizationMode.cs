@@ -1,4 +1,4 @@
-namespace Brarovo.BackApi.Core
+namespace Brarovo.UI
 {
     /// <summary>
     /// How the back office is shown to its user.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Brarovo.Framework.Common;
 
@@ -12,11 +13,9 @@ namespace Brarovo.Framework.UI.Common
         /// </summary>
         public static void InvokeLater(Action action)
         {
-            var form = MainFormInstance.MainForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
-            if (form != null && form.IsHandleCreated && !form.IsDisposed)
-            {
-                form.BeginInvoke(action);
-            }
+            var form = new[] { MainFormInstance.MainForm }.Concat(Application.OpenForms.Cast<Form>())
+                .FirstOrDefault(f => f != null && f.IsHandleCreated && !f.IsDisposed);
+            form?.BeginInvoke(action);
         }
     }
 }

@@ -7,8 +7,8 @@ namespace DevExpress.Utils;
 
 public class AppearanceObject
 {
-    private Color backColor = Color.Empty;
-    private Color foreColor = Color.Empty;
+    private Color backColor;
+    private Color foreColor;
     private Font font;
 
     public AppearanceObject()
@@ -42,7 +42,6 @@ public class AppearanceObject
 
     internal Color ForeOr(Color fallback) => Options.UseForeColor && !foreColor.IsEmpty ? foreColor : fallback;
 
-    /// <summary>Copies the settings in use onto a WinForms control.</summary>
     internal void ApplyTo(Control control)
     {
         if (Options.UseBackColor && !backColor.IsEmpty)
@@ -61,10 +60,7 @@ public class AppearanceObject
 
     private void Set<T>(ref T field, T value)
     {
-        if (!Equals(field, value))
-        {
-            field = value;
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
+        field = value;
+        Changed?.Invoke(this, EventArgs.Empty);
     }
 }

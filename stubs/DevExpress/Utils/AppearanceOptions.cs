@@ -31,10 +31,7 @@ public class AppearanceOptions
 
     private void Set(ref bool field, bool value)
     {
-        if (field != value)
-        {
-            field = value;
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
+        field = value;
+        Changed?.Invoke(this, EventArgs.Empty);
     }
 }

@@ -10,24 +10,12 @@ public class BaseEdit : Control
 {
     private ErrorProvider errorProvider;
     private string errorText;
-    private object editValue;
 
     public event EventHandler EditValueChanged;
 
     public RepositoryItem Properties { get; private set; }
 
-    public virtual object EditValue
-    {
-        get => editValue;
-        set
-        {
-            if (!Equals(editValue, value))
-            {
-                editValue = value;
-                RaiseEditValueChanged();
-            }
-        }
-    }
+    public virtual object EditValue { get; set; }
 
     public string ErrorText
     {
@@ -54,7 +42,6 @@ public class BaseEdit : Control
         Controls.Add(control);
     }
 
-    /// <summary>Makes the editor use the given repository item as its Properties (null detaches it).</summary>
     internal void Attach(RepositoryItem item)
     {
         if (Properties != null)
@@ -69,23 +56,14 @@ public class BaseEdit : Control
         }
     }
 
-    internal virtual void ApplyProperties()
-    {
-        if (Inner != null)
-        {
-            Properties.Appearance.ApplyTo(Inner);
-        }
-    }
+    internal virtual void ApplyProperties() => Properties.Appearance.ApplyTo(Inner);
 
     internal void RaiseEditValueChanged() => EditValueChanged?.Invoke(this, EventArgs.Empty);
 
     protected override void OnGotFocus(EventArgs e)
     {
         base.OnGotFocus(e);
-        if (Inner != null && Inner.CanFocus)
-        {
-            Inner.Focus();
-        }
+        Inner?.Focus();
     }
 
     protected override void Dispose(bool disposing)
@@ -98,11 +76,5 @@ public class BaseEdit : Control
         base.Dispose(disposing);
     }
 
-    private void OnPropertiesChanged(object sender, EventArgs e)
-    {
-        if (!IsDisposed)
-        {
-            ApplyProperties();
-        }
-    }
+    private void OnPropertiesChanged(object sender, EventArgs e) => ApplyProperties();
 }

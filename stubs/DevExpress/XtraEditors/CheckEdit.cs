@@ -17,7 +17,8 @@ public class CheckEdit : BaseEdit
             RaiseEditValueChanged();
         };
         Host(checkBox);
-        Attach(new CheckItem());
+        // Only ReadOnly and Appearance of the item matter here.
+        Attach(new RepositoryItemTextEdit());
     }
 
     public event EventHandler CheckedChanged;
@@ -37,22 +38,12 @@ public class CheckEdit : BaseEdit
     public override object EditValue
     {
         get => checkBox.Checked;
-        set => checkBox.Checked = value is bool b ? b : value is string s && bool.TryParse(s, out var parsed) && parsed;
+        set => checkBox.Checked = value is true;
     }
 
     internal override void ApplyProperties()
     {
         base.ApplyProperties();
         checkBox.AutoCheck = !Properties.ReadOnly;
-    }
-
-    private sealed class CheckItem : RepositoryItem
-    {
-        public override BaseEdit CreateEditor()
-        {
-            var editor = new CheckEdit();
-            editor.Attach(this);
-            return editor;
-        }
     }
 }

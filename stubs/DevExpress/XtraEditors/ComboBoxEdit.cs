@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms controls: a combo box editor hosting a ComboBox.
-using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -10,12 +10,24 @@ public class ComboBoxEdit : BaseEdit
 {
     private readonly ComboBox comboBox = new ComboBox();
     private bool filling;
-    private object selected;
 
     public ComboBoxEdit()
     {
-        comboBox.SelectedIndexChanged += OnSelectedIndexChanged;
-        comboBox.TextChanged += OnComboTextChanged;
+        comboBox.SelectedIndexChanged += (s, e) =>
+        {
+            if (!filling)
+            {
+                RaiseEditValueChanged();
+            }
+        };
+        comboBox.TextChanged += (s, e) =>
+        {
+            OnTextChanged(e);
+            if (!filling && comboBox.SelectedIndex < 0 && FreeText)
+            {
+                RaiseEditValueChanged();
+            }
+        };
         Host(comboBox);
         Attach(new RepositoryItemComboBox());
     }
@@ -31,39 +43,29 @@ public class ComboBoxEdit : BaseEdit
     public override string Text
     {
         get => comboBox.Text;
-        set => comboBox.Text = value ?? string.Empty;
+        set => comboBox.Text = value;
     }
 
+    /// <summary>The selected item, else (when text may be typed) the text, else null.</summary>
     public override object EditValue
     {
-        get
-        {
-            int index = comboBox.SelectedIndex;
-            var items = Properties?.Items;
-            if (items != null && index >= 0 && index < items.Count)
-            {
-                return items[index];
-            }
-            return comboBox.DropDownStyle == ComboBoxStyle.DropDown && comboBox.Text.Length > 0 ? comboBox.Text : null;
-        }
+        get => comboBox.SelectedItem ?? (FreeText && comboBox.Text.Length > 0 ? comboBox.Text : null);
         set
         {
-            int index = IndexOf(value);
-            comboBox.SelectedIndex = index;
-            if (index < 0 && comboBox.DropDownStyle == ComboBoxStyle.DropDown)
+            comboBox.SelectedIndex = value == null ? -1 : comboBox.Items.IndexOf(value);
+            if (comboBox.SelectedIndex < 0 && FreeText)
             {
-                comboBox.Text = value?.ToString() ?? string.Empty;
+                comboBox.Text = value?.ToString();
             }
         }
     }
+
+    private bool FreeText => comboBox.DropDownStyle == ComboBoxStyle.DropDown;
 
     internal override void ApplyProperties()
     {
         base.ApplyProperties();
-        if (!(base.Properties is RepositoryItemComboBox item))
-        {
-            return;
-        }
+        var item = Properties;
         var style = item.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
         if (comboBox.DropDownStyle != style)
         {
@@ -71,66 +73,15 @@ public class ComboBoxEdit : BaseEdit
         }
         comboBox.Enabled = !item.ReadOnly;
         comboBox.MaxLength = item.MaxLength;
-        var previous = selected;
+        var previous = comboBox.SelectedItem;
         filling = true;
-        try
-        {
-            comboBox.BeginUpdate();
-            comboBox.Items.Clear();
-            foreach (var entry in item.Items)
-            {
-                comboBox.Items.Add(entry ?? string.Empty);
-            }
-            comboBox.EndUpdate();
-            comboBox.SelectedIndex = IndexOf(previous);
-        }
-        finally
-        {
-            filling = false;
-        }
-        selected = EditValue;
-        if (!Equals(previous, selected))
+        comboBox.Items.Clear();
+        comboBox.Items.AddRange(item.Items.Select(x => x ?? string.Empty).ToArray());
+        comboBox.SelectedIndex = previous == null ? -1 : comboBox.Items.IndexOf(previous);
+        filling = false;
+        if (comboBox.SelectedItem != previous)
         {
             RaiseEditValueChanged();
-        }
-    }
-
-    private int IndexOf(object value)
-    {
-        var items = Properties?.Items;
-        if (value == null || items == null)
-        {
-            return -1;
-        }
-        for (int i = 0; i < items.Count; i++)
-        {
-            if (Equals(items[i], value))
-            {
-                return i;
-            }
-        }
-        return -1;
-    }
-
-    private void OnSelectedIndexChanged(object sender, EventArgs e)
-    {
-        if (!filling)
-        {
-            selected = EditValue;
-            RaiseEditValueChanged();
-        }
-    }
-
-    private void OnComboTextChanged(object sender, EventArgs e)
-    {
-        if (!filling)
-        {
-            OnTextChanged(e);
-            if (comboBox.SelectedIndex < 0 && comboBox.DropDownStyle == ComboBoxStyle.DropDown)
-            {
-                selected = EditValue;
-                RaiseEditValueChanged();
-            }
         }
     }
 }

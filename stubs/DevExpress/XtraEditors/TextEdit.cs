@@ -7,14 +7,12 @@ namespace DevExpress.XtraEditors;
 
 public class TextEdit : BaseEdit
 {
-    private readonly TextBox textBox = new TextBox();
     private string acceptedText = string.Empty;
-    private bool reverting;
 
     public TextEdit()
     {
-        textBox.TextChanged += OnTextBoxTextChanged;
-        Host(textBox);
+        TextBox.TextChanged += OnTextBoxTextChanged;
+        Host(TextBox);
         Attach(CreateRepositoryItem());
     }
 
@@ -22,49 +20,40 @@ public class TextEdit : BaseEdit
 
     public override string Text
     {
-        get => textBox.Text;
-        set => textBox.Text = value ?? string.Empty;
+        get => TextBox.Text;
+        set => TextBox.Text = value;
     }
 
     public override object EditValue
     {
-        get => textBox.Text;
-        set => textBox.Text = value == null || value == DBNull.Value ? string.Empty : value.ToString();
+        get => TextBox.Text;
+        set => TextBox.Text = value?.ToString();
     }
 
-    internal TextBox TextBox => textBox;
+    internal TextBox TextBox { get; } = new TextBox();
 
-    public void SelectAll() => textBox.SelectAll();
+    public void SelectAll() => TextBox.SelectAll();
 
     protected virtual RepositoryItemTextEdit CreateRepositoryItem() => new RepositoryItemTextEdit();
 
     internal override void ApplyProperties()
     {
         base.ApplyProperties();
-        if (base.Properties is RepositoryItemTextEdit item)
-        {
-            textBox.MaxLength = item.MaxLength > 0 ? item.MaxLength : 32767;
-            textBox.ReadOnly = item.ReadOnly;
-        }
+        TextBox.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+        TextBox.ReadOnly = Properties.ReadOnly;
     }
 
     private void OnTextBoxTextChanged(object sender, EventArgs e)
     {
-        if (reverting)
-        {
-            return;
-        }
-        if (base.Properties is RepositoryItemTextEdit item && !item.Mask.Accepts(textBox.Text))
+        if (!Properties.Mask.Accepts(TextBox.Text))
         {
             // The change breaks the mask: put the last accepted text back.
-            reverting = true;
-            int caret = Math.Max(0, textBox.SelectionStart - (textBox.Text.Length - acceptedText.Length));
-            textBox.Text = acceptedText;
-            textBox.SelectionStart = Math.Min(caret, acceptedText.Length);
-            reverting = false;
+            int caret = TextBox.SelectionStart - (TextBox.Text.Length - acceptedText.Length);
+            TextBox.Text = acceptedText;
+            TextBox.SelectionStart = Math.Max(0, Math.Min(caret, acceptedText.Length));
             return;
         }
-        acceptedText = textBox.Text;
+        acceptedText = TextBox.Text;
         OnTextChanged(e);
         RaiseEditValueChanged();
     }

@@ -8,9 +8,8 @@ public class XtraForm : Form
 {
     public XtraForm()
     {
-        Appearance = new AppearanceObject();
         Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
     }
 
-    public AppearanceObject Appearance { get; }
+    public AppearanceObject Appearance { get; } = new AppearanceObject();
 }

@@ -8,9 +8,8 @@ public class XtraUserControl : UserControl
 {
     public XtraUserControl()
     {
-        Appearance = new AppearanceObject();
         Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
     }
 
-    public AppearanceObject Appearance { get; }
+    public AppearanceObject Appearance { get; } = new AppearanceObject();
 }

@@ -14,31 +14,24 @@ public class GridControl : UserControl, ISupportInitialize
     public const int NewItemRowHandle = int.MinValue + 1;
     public const int InvalidRowHandle = int.MinValue;
 
-    private readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right, Visible = false, TabStop = false };
-    private readonly ToolTip hint = new ToolTip();
     private BaseView mainView;
     private object dataSource;
     private IBindingList boundList;
     private int initCount;
     private bool entered;
-    private bool keyTakenByHandler;
-    private bool updatingScroll;
-    private string currentHint;
 
     public GridControl()
     {
         SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint
             | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
         TabStop = true;
-        ViewCollection = new ViewCollection(this);
-        scrollBar.ValueChanged += (s, e) =>
+        ViewCollection.CollectionChanged += (s, e) =>
         {
-            if (!updatingScroll)
+            foreach (var view in ViewCollection)
             {
-                View?.OnScroll(scrollBar.Value);
+                view.GridControl = this;
             }
         };
-        Controls.Add(scrollBar);
     }
 
     public event KeyEventHandler ProcessGridKey;
@@ -48,20 +41,17 @@ public class GridControl : UserControl, ISupportInitialize
         get => mainView;
         set
         {
-            if (mainView != value)
+            mainView = value;
+            if (value != null)
             {
-                mainView = value;
-                if (value != null && value.GridControl != this)
-                {
-                    value.GridControl = this;
-                }
-                value?.OnDataSourceChanged();
-                Invalidate();
+                value.GridControl = this;
+                value.OnDataSourceChanged();
             }
+            Invalidate();
         }
     }
 
-    public ViewCollection ViewCollection { get; }
+    public ViewCollection ViewCollection { get; } = new ViewCollection();
 
     public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 
@@ -70,10 +60,6 @@ public class GridControl : UserControl, ISupportInitialize
         get => dataSource;
         set
         {
-            if (ReferenceEquals(dataSource, value))
-            {
-                return;
-            }
             if (boundList != null)
             {
                 boundList.ListChanged -= OnListChanged;
@@ -92,9 +78,6 @@ public class GridControl : UserControl, ISupportInitialize
 
     internal bool IsInitializing => initCount > 0;
 
-    /// <summary>The client width left for the view, without the vertical scroll bar.</summary>
-    internal int ViewWidth => ClientSize.Width - (scrollBar.Visible ? scrollBar.Width : 0);
-
     internal bool IsLeaving { get; private set; }
 
     internal bool HasFocusWithin => entered || ContainsFocus;
@@ -107,7 +90,7 @@ public class GridControl : UserControl, ISupportInitialize
 
     public void EndInit()
     {
-        initCount = Math.Max(0, initCount - 1);
+        initCount--;
         mainView?.OnDataSourceChanged();
     }
 
@@ -121,26 +104,6 @@ public class GridControl : UserControl, ISupportInitialize
         {
             MainView = view;
         }
-    }
-
-    internal void UnregisterView(BaseView view)
-    {
-        ViewCollection.Remove(view);
-        if (mainView == view)
-        {
-            mainView = null;
-            Invalidate();
-        }
-    }
-
-    internal void UpdateScroll(int total, int visible, int top)
-    {
-        updatingScroll = true;
-        scrollBar.Maximum = Math.Max(0, total - 1);
-        scrollBar.LargeChange = Math.Max(1, visible);
-        scrollBar.Value = Math.Max(0, Math.Min(top, scrollBar.Maximum));
-        scrollBar.Visible = total > visible;
-        updatingScroll = false;
     }
 
     protected override void OnPaint(PaintEventArgs e)
@@ -165,42 +128,20 @@ public class GridControl : UserControl, ISupportInitialize
         View?.HandleMouseDown(e);
     }
 
-    protected override void OnMouseDoubleClick(MouseEventArgs e)
-    {
-        base.OnMouseDoubleClick(e);
-        View?.HandleDoubleClick(e);
-    }
-
     protected override void OnMouseWheel(MouseEventArgs e)
     {
         base.OnMouseWheel(e);
-        View?.Scroll(-e.Delta / 120 * 3);
+        View?.Scroll(-e.Delta / 40);
     }
 
-    protected override void OnMouseMove(MouseEventArgs e)
-    {
-        base.OnMouseMove(e);
-        var text = View?.GetHintAt(e.Location);
-        if (text != currentHint)
-        {
-            currentHint = text;
-            hint.SetToolTip(this, text ?? string.Empty);
-        }
-    }
+    protected override bool IsInputKey(Keys keyData) => GridView.WantsKey(keyData) || base.IsInputKey(keyData);
 
-    protected override bool IsInputKey(Keys keyData) => (View?.WantsKey(keyData) ?? false) || base.IsInputKey(keyData);
-
-    protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-    {
-        var view = View;
-        return (view?.ActiveEditor != null && view.ActiveEditor.ContainsFocus && view.HandleEditorKey(keyData))
-            || base.ProcessCmdKey(ref msg, keyData);
-    }
+    protected override bool ProcessCmdKey(ref Message msg, Keys keyData) =>
+        (View?.ActiveEditor?.ContainsFocus == true && View.HandleEditorKey(keyData)) || base.ProcessCmdKey(ref msg, keyData);
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
         ProcessGridKey?.Invoke(this, e);
-        keyTakenByHandler = e.Handled;
         if (!e.Handled)
         {
             base.OnKeyDown(e);
@@ -214,11 +155,10 @@ public class GridControl : UserControl, ISupportInitialize
     protected override void OnKeyPress(KeyPressEventArgs e)
     {
         base.OnKeyPress(e);
-        if (!e.Handled && !keyTakenByHandler)
+        if (!e.Handled)
         {
             View?.HandleKeyPress(e);
         }
-        keyTakenByHandler = false;
     }
 
     protected override void OnEnter(EventArgs e)
@@ -231,13 +171,6 @@ public class GridControl : UserControl, ISupportInitialize
     {
         base.OnGotFocus(e);
         MarkEntered();
-        Invalidate();
-    }
-
-    protected override void OnLostFocus(EventArgs e)
-    {
-        base.OnLostFocus(e);
-        Invalidate();
     }
 
     protected override void OnLeave(EventArgs e)
@@ -263,13 +196,9 @@ public class GridControl : UserControl, ISupportInitialize
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing)
+        if (disposing && boundList != null)
         {
-            if (boundList != null)
-            {
-                boundList.ListChanged -= OnListChanged;
-            }
-            hint.Dispose();
+            boundList.ListChanged -= OnListChanged;
         }
         base.Dispose(disposing);
     }
@@ -280,8 +209,9 @@ public class GridControl : UserControl, ISupportInitialize
         {
             entered = true;
             mainView?.RaiseGotFocus();
+            Invalidate();
         }
     }
 
-    private void OnListChanged(object sender, ListChangedEventArgs e) => (mainView as ColumnView)?.OnListChanged(e);
+    private void OnListChanged(object sender, ListChangedEventArgs e) => RefreshDataSource();
 }

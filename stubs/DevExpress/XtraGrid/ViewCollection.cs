@@ -4,26 +4,13 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid;
 
-public class ViewCollection : Collection<BaseView>
+public class ViewCollection : ObservableCollection<BaseView>
 {
-    private readonly GridControl owner;
-
-    internal ViewCollection(GridControl owner)
-    {
-        this.owner = owner;
-    }
-
     public void AddRange(BaseView[] views)
     {
         foreach (var view in views)
         {
             Add(view);
         }
-    }
-
-    protected override void InsertItem(int index, BaseView item)
-    {
-        base.InsertItem(index, item);
-        item.GridControl = owner;
     }
 }

@@ -8,184 +8,103 @@ namespace DevExpress.XtraNavBar;
 
 public class NavBarControl : Control
 {
-    private readonly Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+    private readonly Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.Window };
     private readonly ToolTip hints = new ToolTip();
-    private readonly Dictionary<NavBarGroup, Label> groupLabels = new Dictionary<NavBarGroup, Label>();
-    private readonly Dictionary<NavBarItemLink, LinkLabel> linkLabels = new Dictionary<NavBarItemLink, LinkLabel>();
+    private readonly Dictionary<object, Label> labels = new Dictionary<object, Label>();
     private int updateCount;
-    private bool pending;
-    private bool rebuilding;
 
     public NavBarControl()
     {
-        Groups = new NavBarGroupCollection(this);
-        Items = new NavBarItemCollection(this);
-        panel.BackColor = SystemColors.Window;
+        Groups.CollectionChanged += (s, e) => RequestLayout();
         panel.Resize += (s, e) => RequestLayout();
         Controls.Add(panel);
     }
 
     public event NavBarLinkEventHandler LinkClicked;
 
-    public NavBarGroupCollection Groups { get; }
+    public NavBarGroupCollection Groups { get; } = new NavBarGroupCollection();
 
-    public NavBarItemCollection Items { get; }
+    public NavBarItemCollection Items { get; } = new NavBarItemCollection();
 
     protected override Size DefaultSize => new Size(180, 300);
 
-    public void BeginUpdate()
-    {
-        updateCount++;
-    }
+    public void BeginUpdate() => updateCount++;
 
     public void EndUpdate()
     {
-        if (updateCount > 0)
-        {
-            updateCount--;
-        }
-        if (updateCount == 0 && pending)
-        {
-            Rebuild();
-        }
-    }
-
-    internal void RequestLayout()
-    {
-        if (rebuilding || updateCount > 0 || IsDisposed)
-        {
-            pending = true;
-            return;
-        }
-        Rebuild();
-    }
-
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing)
-        {
-            hints.Dispose();
-        }
-        base.Dispose(disposing);
+        updateCount--;
+        RequestLayout();
     }
 
     /// <summary>Shows the visible groups and, under the expanded ones, the links of their visible items.</summary>
-    private void Rebuild()
+    internal void RequestLayout()
     {
-        // A pass may show or hide the scroll bar, which asks for another pass with the new width.
-        rebuilding = true;
-        try
+        if (updateCount > 0 || IsDisposed)
         {
-            for (int pass = 0; pass < 3 && (pass == 0 || pending); pass++)
-            {
-                pending = false;
-                RebuildOnce();
-            }
+            return;
         }
-        finally
-        {
-            rebuilding = false;
-            pending = false;
-        }
-    }
-
-    private void RebuildOnce()
-    {
-        panel.SuspendLayout();
         var wanted = new List<Control>();
-        int width = panel.ClientSize.Width;
+        // Room is kept for the vertical scroll bar, so that its coming and going needs no new layout.
+        int width = panel.Width - SystemInformation.VerticalScrollBarWidth;
         int y = panel.AutoScrollPosition.Y;
-        foreach (var group in Groups.Where(g => g.Visible))
+        foreach (var group in Groups)
         {
-            var header = GroupLabel(group);
-            header.Text = group.Caption ?? string.Empty;
-            hints.SetToolTip(header, group.Hint ?? string.Empty);
-            header.SetBounds(0, y, width, Font.Height + 10);
-            wanted.Add(header);
-            y += header.Height + 2;
-            if (!group.Expanded)
+            group.Owner = this;
+            if (group.Visible)
             {
-                continue;
+                y = Place(group, group.Caption, group.Hint, 0, y, width, wanted) + 2;
             }
-            foreach (var link in group.ItemLinks.Where(l => l.Item.Visible))
+            foreach (var link in group.ItemLinks)
             {
-                var label = LinkLabelOf(link);
-                label.Text = link.Item.Caption ?? string.Empty;
-                hints.SetToolTip(label, link.Item.Hint ?? string.Empty);
-                label.SetBounds(14, y, System.Math.Max(10, width - 16), Font.Height + 6);
-                wanted.Add(label);
-                y += label.Height;
+                link.Item.Owner = this;
+                if (group.Visible && group.Expanded && link.Item.Visible)
+                {
+                    y = Place(link, link.Item.Caption, link.Item.Hint, 14, y, width, wanted);
+                }
             }
             y += 4;
         }
-        foreach (var control in panel.Controls.Cast<Control>().ToList())
-        {
-            if (!wanted.Contains(control))
-            {
-                panel.Controls.Remove(control);
-            }
-        }
-        foreach (var control in wanted)
-        {
-            if (control.Parent != panel)
-            {
-                panel.Controls.Add(control);
-            }
-        }
-        DropStale();
+        panel.SuspendLayout();
+        panel.Controls.Cast<Control>().Except(wanted).ToList().ForEach(panel.Controls.Remove);
+        panel.Controls.AddRange(wanted.Except(panel.Controls.Cast<Control>()).ToArray());
         panel.ResumeLayout();
     }
 
-    private Label GroupLabel(NavBarGroup group)
+    private int Place(object key, string text, string hint, int x, int y, int width, List<Control> wanted)
     {
-        if (!groupLabels.TryGetValue(group, out var label))
-        {
-            label = new Label
-            {
-                Tag = group,
-                Font = new Font(Font, FontStyle.Bold),
-                BackColor = SystemColors.ControlLight,
-                TextAlign = ContentAlignment.MiddleLeft,
-                Cursor = Cursors.Hand
-            };
-            label.Click += (s, e) => group.Expanded = !group.Expanded;
-            groupLabels[group] = label;
-        }
-        return label;
+        var label = LabelOf(key);
+        label.Text = text;
+        hints.SetToolTip(label, hint ?? string.Empty);
+        label.SetBounds(x, y, System.Math.Max(10, width - x), Font.Height + (x == 0 ? 10 : 6));
+        wanted.Add(label);
+        return label.Bottom;
     }
 
-    private LinkLabel LinkLabelOf(NavBarItemLink link)
+    private Label LabelOf(object key)
     {
-        if (!linkLabels.TryGetValue(link, out var label))
+        if (labels.TryGetValue(key, out var label))
         {
-            label = new LinkLabel
-            {
-                Tag = link.Item,
-                AutoSize = false,
-                TextAlign = ContentAlignment.MiddleLeft
-            };
-            label.LinkClicked += (s, e) =>
+            return label;
+        }
+        if (key is NavBarItemLink link)
+        {
+            var linkLabel = new LinkLabel { Tag = link.Item };
+            linkLabel.LinkClicked += (s, e) =>
             {
                 var args = new NavBarLinkEventArgs(link);
                 link.Item.RaiseLinkClicked(args);
                 LinkClicked?.Invoke(this, args);
             };
-            linkLabels[link] = label;
+            label = linkLabel;
         }
-        return label;
-    }
-
-    private void DropStale()
-    {
-        foreach (var group in groupLabels.Keys.Where(g => !Groups.Contains(g)).ToList())
+        else
         {
-            groupLabels[group].Dispose();
-            groupLabels.Remove(group);
+            var group = (NavBarGroup)key;
+            label = new Label { Tag = group, Font = new Font(Font, FontStyle.Bold), BackColor = SystemColors.ControlLight };
+            label.Click += (s, e) => group.Expanded = !group.Expanded;
         }
-        foreach (var link in linkLabels.Keys.Where(l => l.Group == null || !Groups.Contains(l.Group) || !l.Group.ItemLinks.Contains(l)).ToList())
-        {
-            linkLabels[link].Dispose();
-            linkLabels.Remove(link);
-        }
+        label.TextAlign = ContentAlignment.MiddleLeft;
+        label.Cursor = Cursors.Hand;
+        return labels[key] = label;
     }
 }

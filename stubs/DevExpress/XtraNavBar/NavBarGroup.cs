@@ -10,7 +10,7 @@ public class NavBarGroup
 
     public NavBarGroup()
     {
-        ItemLinks = new NavBarItemLinkCollection(this);
+        ItemLinks.CollectionChanged += (s, e) => Owner?.RequestLayout();
     }
 
     public NavBarGroup(string caption)
@@ -43,7 +43,7 @@ public class NavBarGroup
         set => Set(ref expanded, value);
     }
 
-    public NavBarItemLinkCollection ItemLinks { get; }
+    public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
 
     internal NavBarControl Owner { get; set; }
 

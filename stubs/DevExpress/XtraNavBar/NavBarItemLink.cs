@@ -9,6 +9,4 @@ public class NavBarItemLink
     }
 
     public NavBarItem Item { get; }
-
-    internal NavBarGroup Group { get; set; }
 }

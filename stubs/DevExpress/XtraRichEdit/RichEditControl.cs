@@ -7,24 +7,19 @@ namespace DevExpress.XtraRichEdit;
 public class RichEditControl : Control
 {
     private readonly RichTextBox box = new RichTextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None };
-    private bool loaded;
 
     public RichEditControl()
     {
         Controls.Add(box);
     }
 
-    /// <summary>Null until a text was loaded; then the hosted document.</summary>
-    public object Document => loaded ? box : null;
+    /// <summary>Null until a document was loaded; then the hosted document.</summary>
+    public object Document { get; private set; }
 
     public override string Text
     {
         get => box.Text;
-        set
-        {
-            box.Text = value ?? string.Empty;
-            loaded |= !string.IsNullOrEmpty(value);
-        }
+        set => box.Text = value;
     }
 
     public bool ReadOnly
@@ -44,6 +39,6 @@ public class RichEditControl : Control
         {
             box.Text = content;
         }
-        loaded = true;
+        Document = box;
     }
 }

@@ -1,19 +1,16 @@
 // Stand-in for the DevExpress WinForms controls: a tab control whose pages can be asked to close.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab;
 
 public class XtraTabControl : TabControl
 {
-    private readonly ImageList images = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
-    private readonly Dictionary<Image, int> imageIndexes = new Dictionary<Image, int>();
-
     public XtraTabControl()
     {
-        ImageList = images;
+        ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
     }
 
     /// <summary>Raised on a middle click on a tab header or on Ctrl+F4; the handler decides whether to remove the page.</summary>
@@ -25,20 +22,15 @@ public class XtraTabControl : TabControl
         set => SelectedTab = value;
     }
 
+    /// <summary>Shows the page's image (kept once in the image list, which copies images) in its header.</summary>
     internal void UpdatePageImage(XtraTabPage page)
     {
-        if (page.Image == null)
+        var key = page.Image?.GetHashCode().ToString();
+        if (key != null && !ImageList.Images.ContainsKey(key))
         {
-            page.ImageIndex = -1;
-            return;
+            ImageList.Images.Add(key, page.Image);
         }
-        if (!imageIndexes.TryGetValue(page.Image, out int index))
-        {
-            images.Images.Add(page.Image);
-            index = images.Images.Count - 1;
-            imageIndexes[page.Image] = index;
-        }
-        page.ImageIndex = index;
+        page.ImageIndex = key == null ? -1 : ImageList.Images.IndexOfKey(key);
     }
 
     protected override void OnControlAdded(ControlEventArgs e)
@@ -53,17 +45,10 @@ public class XtraTabControl : TabControl
     protected override void OnMouseUp(MouseEventArgs e)
     {
         base.OnMouseUp(e);
-        if (e.Button != MouseButtons.Middle)
+        var page = TabPages.Cast<TabPage>().Where((p, i) => GetTabRect(i).Contains(e.Location)).FirstOrDefault();
+        if (e.Button == MouseButtons.Middle && page != null)
         {
-            return;
-        }
-        for (int i = 0; i < TabPages.Count; i++)
-        {
-            if (GetTabRect(i).Contains(e.Location))
-            {
-                CloseButtonClick?.Invoke(this, new ClosePageButtonEventArgs(TabPages[i]));
-                return;
-            }
+            CloseButtonClick?.Invoke(this, new ClosePageButtonEventArgs(page));
         }
     }
 
@@ -75,14 +60,5 @@ public class XtraTabControl : TabControl
             return true;
         }
         return base.ProcessCmdKey(ref msg, keyData);
-    }
-
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing)
-        {
-            images.Dispose();
-        }
-        base.Dispose(disposing);
     }
 }

@@ -51,11 +51,9 @@ public class EditorButton
 
     public object Tag { get; set; }
 
-    /// <summary>The caption shown on the button: its Caption, else a sign for its kind.</summary>
     internal string DisplayText => !string.IsNullOrEmpty(Caption) ? Caption
         : Kind == ButtonPredefines.Combo || Kind == ButtonPredefines.DropDown ? "v" : "...";
 
-    /// <summary>The pixel width used when laying out the button.</summary>
     internal int LayoutWidth(Font font) =>
         Width > 0 ? Width : System.Math.Max(20, System.Windows.Forms.TextRenderer.MeasureText(DisplayText, font).Width + 8);
 }

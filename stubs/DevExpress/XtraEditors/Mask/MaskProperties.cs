@@ -1,4 +1,6 @@
 // Stand-in for the DevExpress WinForms controls: the input mask of a text editor.
+using System.Text.RegularExpressions;
+
 namespace DevExpress.XtraEditors.Mask;
 
 public class MaskProperties
@@ -8,12 +10,6 @@ public class MaskProperties
     public MaskType MaskType { get; set; } = MaskType.None;
 
     /// <summary>True when the text is allowed: only RegEx masks are checked, against the whole text.</summary>
-    internal bool Accepts(string text)
-    {
-        if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask))
-        {
-            return true;
-        }
-        return System.Text.RegularExpressions.Regex.IsMatch(text ?? string.Empty, "^(?:" + EditMask + ")$");
-    }
+    internal bool Accepts(string text) => MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask)
+        || Regex.IsMatch(text, "^(?:" + EditMask + ")$");
 }

@@ -12,7 +12,6 @@ public abstract class RepositoryItem : Component, ISupportInitialize
 
     protected RepositoryItem()
     {
-        Appearance = new AppearanceObject();
         Appearance.Changed += (s, e) => NotifyChanged();
     }
 
@@ -28,26 +27,21 @@ public abstract class RepositoryItem : Component, ISupportInitialize
         set => Set(ref readOnly, value);
     }
 
-    public AppearanceObject Appearance { get; }
+    public AppearanceObject Appearance { get; } = new AppearanceObject();
 
     public void BeginInit() => initCount++;
 
     public void EndInit()
     {
-        initCount = System.Math.Max(0, initCount - 1);
+        initCount--;
         NotifyChanged();
     }
 
     public abstract BaseEdit CreateEditor();
 
-    /// <summary>Creates the editor and makes sure it uses this item as its Properties.</summary>
-    internal BaseEdit CreateBoundEditor()
+    private protected BaseEdit Bind(BaseEdit editor)
     {
-        var editor = CreateEditor();
-        if (editor.Properties != this && editor.Properties != null && editor.Properties.GetType().IsInstanceOfType(this))
-        {
-            editor.Attach(this);
-        }
+        editor.Attach(this);
         return editor;
     }
 

@@ -5,11 +5,11 @@ namespace DevExpress.XtraEditors.Repository;
 
 public class RepositoryItemButtonEdit : RepositoryItemTextEdit
 {
-    private TextEditStyles textEditStyle = TextEditStyles.Standard;
+    private TextEditStyles textEditStyle;
 
     public RepositoryItemButtonEdit()
     {
-        Buttons.Changed += (s, e) => NotifyChanged();
+        Buttons.CollectionChanged += (s, e) => NotifyChanged();
     }
 
     public event ButtonPressedEventHandler ButtonClick;
@@ -22,12 +22,7 @@ public class RepositoryItemButtonEdit : RepositoryItemTextEdit
         set => Set(ref textEditStyle, value);
     }
 
-    public override BaseEdit CreateEditor()
-    {
-        var editor = new ButtonEdit();
-        editor.Attach(this);
-        return editor;
-    }
+    public override BaseEdit CreateEditor() => Bind(new ButtonEdit());
 
     internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
 }

@@ -7,15 +7,10 @@ public class RepositoryItemComboBox : RepositoryItemButtonEdit
 {
     public RepositoryItemComboBox()
     {
-        Items.Changed += (s, e) => NotifyChanged();
+        Items.CollectionChanged += (s, e) => NotifyChanged();
     }
 
     public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
 
-    public override BaseEdit CreateEditor()
-    {
-        var editor = new ComboBoxEdit();
-        editor.Attach(this);
-        return editor;
-    }
+    public override BaseEdit CreateEditor() => Bind(new ComboBoxEdit());
 }

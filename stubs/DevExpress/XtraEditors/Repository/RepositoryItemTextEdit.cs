@@ -15,10 +15,5 @@ public class RepositoryItemTextEdit : RepositoryItem
         set => Set(ref maxLength, value);
     }
 
-    public override BaseEdit CreateEditor()
-    {
-        var editor = new TextEdit();
-        editor.Attach(this);
-        return editor;
-    }
+    public override BaseEdit CreateEditor() => Bind(new TextEdit());
 }

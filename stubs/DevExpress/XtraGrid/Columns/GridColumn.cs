@@ -7,65 +7,39 @@ namespace DevExpress.XtraGrid.Columns;
 
 public class GridColumn : Component
 {
-    private static int setCounter;
-    private string caption;
-    private string fieldName;
-    private RepositoryItem columnEdit;
     private bool visible = true;
-    private int width = 100;
 
-    public string Caption
-    {
-        get => caption;
-        set => Set(ref caption, value);
-    }
+    public string Caption { get; set; }
 
-    public string FieldName
-    {
-        get => fieldName;
-        set => Set(ref fieldName, value);
-    }
+    public string FieldName { get; set; }
 
     public string Name { get; set; }
 
-    public RepositoryItem ColumnEdit
-    {
-        get => columnEdit;
-        set => Set(ref columnEdit, value);
-    }
+    public RepositoryItem ColumnEdit { get; set; }
 
     public bool Visible
     {
         get => visible;
         set
         {
-            if (value && !visible)
-            {
-                // A column shown again goes after the others.
-                OrderKey = int.MaxValue;
-                OrderStamp = ++setCounter;
-            }
-            Set(ref visible, value);
+            // A column shown again goes after the others.
+            Order = value && !visible ? int.MaxValue : Order;
+            SetVisible(value);
         }
     }
 
     /// <summary>Position among the visible columns, -1 when hidden; setting a negative value hides the column.</summary>
     public int VisibleIndex
     {
-        get => !visible ? -1 : View != null ? View.VisibleColumns.IndexOf(this) : OrderKey;
+        get => !visible ? -1 : View?.VisibleColumns.IndexOf(this) ?? Order;
         set
         {
-            OrderKey = value;
-            OrderStamp = ++setCounter;
-            Set(ref visible, value >= 0);
+            Order = value;
+            SetVisible(value >= 0);
         }
     }
 
-    public int Width
-    {
-        get => width;
-        set => Set(ref width, value);
-    }
+    public int Width { get; set; } = 100;
 
     public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 
@@ -73,15 +47,13 @@ public class GridColumn : Component
 
     public ColumnView View { get; internal set; }
 
-    internal int OrderKey { get; private set; }
-
-    internal int OrderStamp { get; private set; }
+    internal int Order { get; private set; }
 
     public override string ToString() => Caption ?? FieldName ?? Name ?? base.ToString();
 
-    private void Set<T>(ref T field, T value)
+    private void SetVisible(bool value)
     {
-        field = value;
+        visible = value;
         View?.LayoutChanged();
     }
 }

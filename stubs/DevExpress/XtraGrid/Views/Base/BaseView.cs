@@ -20,9 +20,7 @@ public abstract class BaseView : Component, ISupportInitialize
         {
             if (gridControl != value)
             {
-                var old = gridControl;
                 gridControl = value;
-                old?.UnregisterView(this);
                 value?.RegisterView(this);
                 OnDataSourceChanged();
             }
@@ -31,13 +29,13 @@ public abstract class BaseView : Component, ISupportInitialize
 
     public string Name { get; set; }
 
-    internal bool IsInitializing => initCount > 0 || (gridControl != null && gridControl.IsInitializing);
+    internal bool IsInitializing => initCount > 0 || gridControl?.IsInitializing == true;
 
     public void BeginInit() => initCount++;
 
     public void EndInit()
     {
-        initCount = Math.Max(0, initCount - 1);
+        initCount--;
         OnDataSourceChanged();
     }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -19,20 +18,25 @@ public class ColumnView : BaseView
     private const int NewRow = GridControl.NewItemRowHandle;
     private const int NoRow = GridControl.InvalidRowHandle;
     private readonly Dictionary<GridColumn, string> columnErrors = new Dictionary<GridColumn, string>();
-    private RepositoryItemTextEdit defaultItem;
+    private readonly RepositoryItemTextEdit defaultItem = new RepositoryItemTextEdit();
     private int focusedRowHandle = NoRow;
     private object focusedObject;
     private GridColumn focusedColumn;
     private object newRow;
     private bool rowModified;
-    private IEditableObject editedRow;
-    private bool editorJustOpened;
     private bool committing;
     private int dataUpdateCount;
 
     public ColumnView()
     {
-        Columns = new GridColumnCollection(this);
+        Columns.CollectionChanged += (s, e) =>
+        {
+            foreach (var column in Columns)
+            {
+                column.View = this;
+            }
+            LayoutChanged();
+        };
     }
 
     public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -43,7 +47,7 @@ public class ColumnView : BaseView
     public event InvalidRowExceptionEventHandler InvalidRowException;
     public event RowObjectEventHandler RowUpdated;
 
-    public GridColumnCollection Columns { get; }
+    public GridColumnCollection Columns { get; } = new GridColumnCollection();
 
     public bool ActiveFilterEnabled { get; set; } = true;
 
@@ -54,7 +58,7 @@ public class ColumnView : BaseView
         get => focusedRowHandle;
         set
         {
-            if (value != focusedRowHandle && IsValidHandle(value) && UpdateCurrentRow() && value != focusedRowHandle)
+            if (value != focusedRowHandle && (value == NoRow || IsRow(value)) && UpdateCurrentRow() && value != focusedRowHandle)
             {
                 SetFocus(value);
             }
@@ -76,11 +80,12 @@ public class ColumnView : BaseView
         }
     }
 
-    public int SelectedRowsCount => IsDataRow(focusedRowHandle) || (focusedRowHandle == NewRow && HasNewItemRow) ? 1 : 0;
+    public int SelectedRowsCount => IsRow(focusedRowHandle) ? 1 : 0;
 
     public bool IsEditing => ActiveEditor != null;
 
-    public bool IsEditorFocused => ActiveEditor != null && (editorJustOpened || ActiveEditor.ContainsFocus);
+    /// <summary>True while an editor is open: the grid closes it whenever the focus leaves the grid.</summary>
+    public bool IsEditorFocused => ActiveEditor != null;
 
     public BaseEdit ActiveEditor { get; private set; }
 
@@ -92,11 +97,7 @@ public class ColumnView : BaseView
 
     internal GridColumn EditorColumn { get; private set; }
 
-    internal List<GridColumn> VisibleColumns => Columns
-        .Select((column, index) => new { column, index })
-        .Where(x => x.column.Visible)
-        .OrderBy(x => x.column.OrderKey).ThenByDescending(x => x.column.OrderStamp).ThenBy(x => x.index)
-        .Select(x => x.column).ToList();
+    internal List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.Order).ToList();
 
     public object GetRow(int rowHandle) => rowHandle == NewRow ? newRow : IsDataRow(rowHandle) ? DataList[rowHandle] : null;
 
@@ -104,55 +105,90 @@ public class ColumnView : BaseView
 
     public void ShowEditor()
     {
-        if (ActiveEditor != null || GridControl == null || focusedRowHandle == NoRow || !IsValidHandle(focusedRowHandle))
-        {
-            return;
-        }
         var column = focusedColumn ?? VisibleColumns.FirstOrDefault();
-        if (column == null)
+        if (ActiveEditor != null || !IsRow(focusedRowHandle) || column == null || !column.OptionsColumn.AllowEdit
+            || column.OptionsColumn.ReadOnly)
         {
             return;
         }
         FocusedColumn = column;
-        var item = column.ColumnEdit ?? (defaultItem ??= new RepositoryItemTextEdit());
-        bool editable = IsEditable(column);
-        if ((!editable && !(item is RepositoryItemButtonEdit)) || (focusedRowHandle == NewRow && newRow == null && !CreateNewRow()))
+        if (focusedRowHandle == NewRow && newRow == null && !CreateNewRow())
         {
             return;
         }
-        var editor = item.CreateBoundEditor();
+        var editor = (column.ColumnEdit ?? defaultItem).CreateEditor();
         editor.EditValue = GetCellValue(GetFocusedRow(), column);
-        if (!editable && editor.Inner is TextBox box)
-        {
-            box.ReadOnly = true;
-        }
-        else if (!editable && editor.Inner != null)
-        {
-            editor.Inner.Enabled = false;
-        }
         ActiveEditor = editor;
         EditorColumn = column;
-        editorJustOpened = true;
-        editor.Leave += (s, e) => editorJustOpened = false;
         GridControl.Controls.Add(editor);
-        editor.BringToFront();
         LayoutChanged();
-        (editor.Inner ?? editor).Focus();
+        editor.Inner.Focus();
         (editor.Inner as TextBox)?.SelectAll();
     }
 
     public void HideEditor()
     {
-        if (ActiveEditor != null)
+        var editor = ActiveEditor;
+        var grid = GridControl;
+        if (editor == null)
         {
-            ActiveEditor.ErrorText = null;
-            RemoveEditor();
+            return;
         }
+        editor.ErrorText = null;
+        ActiveEditor = null;
+        EditorColumn = null;
+        // The grid takes the focus back before and after the removal (Mono moves focus asynchronously).
+        bool refocus = editor.ContainsFocus && !grid.IsLeaving;
+        if (refocus)
+        {
+            grid.Focus();
+        }
+        grid.Controls.Remove(editor);
+        if (refocus && !grid.Focused)
+        {
+            grid.Focus();
+        }
+        // Disposed later: the editor may be inside one of its own event handlers.
+        if (grid.IsHandleCreated)
+        {
+            grid.BeginInvoke(new Action(editor.Dispose));
+        }
+        else
+        {
+            editor.Dispose();
+        }
+        Repaint();
     }
 
-    public bool CloseEditor() => PostEditorCore(true);
-
-    public bool PostEditor() => PostEditorCore(false);
+    /// <summary>Validates the value and writes it to the row; false (the editor stays open) when refused.</summary>
+    public bool CloseEditor()
+    {
+        var editor = ActiveEditor;
+        if (editor == null)
+        {
+            return true;
+        }
+        var args = new BaseContainerValidateEditorEventArgs(editor.EditValue);
+        ValidatingEditor?.Invoke(this, args);
+        string error = args.Valid ? null : args.ErrorText ?? "Invalid value";
+        if (error == null && EditorColumn.ColumnEdit?.ReadOnly != true)
+        {
+            try
+            {
+                WriteCellValue(GetFocusedRow(), EditorColumn, args.Value);
+            }
+            catch (Exception ex)
+            {
+                error = (ex.InnerException ?? ex).Message;
+            }
+        }
+        editor.ErrorText = error;
+        if (error == null)
+        {
+            HideEditor();
+        }
+        return error == null;
+    }
 
     /// <summary>Validates and commits the focused row; a pending new row is added to the data source.</summary>
     public bool UpdateCurrentRow()
@@ -175,30 +211,29 @@ public class ColumnView : BaseView
             ValidateRow?.Invoke(this, validate);
             if (!validate.Valid)
             {
-                return HandleInvalidRow(row, validate.ErrorText);
-            }
-            if (isNew)
-            {
-                if (DataList == null)
+                var args = new InvalidRowExceptionEventArgs(row, validate.ErrorText);
+                InvalidRowException?.Invoke(this, args);
+                Repaint();
+                if (args.ExceptionMode == ExceptionMode.DisplayError)
                 {
-                    return false;
+                    MessageBox.Show(GridControl.FindForm(), args.ErrorText ?? "The row is not valid.", "Error",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                newRow = null;
-                DataList.Add(row);
-                focusedRowHandle = DataList.IndexOf(row);
-                focusedObject = row;
+                return false;
             }
-            editedRow?.EndEdit();
-            editedRow = null;
-            rowModified = false;
-            columnErrors.Clear();
         }
         finally
         {
             committing = false;
         }
+        rowModified = false;
+        columnErrors.Clear();
         if (isNew)
         {
+            newRow = null;
+            DataList.Add(row);
+            focusedRowHandle = DataList.IndexOf(row);
+            focusedObject = row;
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle, focusedRowHandle));
             MakeRowVisible(focusedRowHandle);
         }
@@ -210,8 +245,6 @@ public class ColumnView : BaseView
     public void CancelUpdateCurrentRow()
     {
         HideEditor();
-        editedRow?.CancelEdit();
-        editedRow = null;
         newRow = null;
         rowModified = false;
         columnErrors.Clear();
@@ -220,14 +253,7 @@ public class ColumnView : BaseView
 
     public void SetColumnError(GridColumn column, string errorText)
     {
-        if (string.IsNullOrEmpty(errorText))
-        {
-            columnErrors.Remove(column);
-        }
-        else
-        {
-            columnErrors[column] = errorText;
-        }
+        columnErrors[column] = errorText ?? string.Empty;
         Repaint();
     }
 
@@ -237,7 +263,7 @@ public class ColumnView : BaseView
 
     public void EndDataUpdate()
     {
-        dataUpdateCount = Math.Max(0, dataUpdateCount - 1);
+        dataUpdateCount--;
         RefreshData();
     }
 
@@ -249,7 +275,7 @@ public class ColumnView : BaseView
             return;
         }
         int count = RowCount;
-        int index = focusedObject != null ? DataList?.IndexOf(focusedObject) ?? -1 : -1;
+        int index = focusedObject == null ? -1 : DataList?.IndexOf(focusedObject) ?? -1;
         if (focusedRowHandle >= 0 && index < 0)
         {
             HideEditor();
@@ -271,18 +297,6 @@ public class ColumnView : BaseView
 
     internal override void OnDataSourceChanged() => RefreshData();
 
-    internal void OnListChanged(ListChangedEventArgs e)
-    {
-        if (e.ListChangedType == ListChangedType.ItemChanged)
-        {
-            Repaint();
-        }
-        else
-        {
-            RefreshData();
-        }
-    }
-
     internal virtual void LayoutChanged() => GridControl?.Invalidate();
 
     internal virtual void MakeRowVisible(int rowHandle)
@@ -297,63 +311,22 @@ public class ColumnView : BaseView
         }
     }
 
-    internal void OnColumnRemoved(GridColumn column)
-    {
-        if (EditorColumn == column)
-        {
-            HideEditor();
-        }
-        if (focusedColumn == column)
-        {
-            focusedColumn = null;
-        }
-        columnErrors.Remove(column);
-        LayoutChanged();
-    }
-
     internal bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
 
-    internal bool IsValidHandle(int rowHandle) => rowHandle == NoRow || IsDataRow(rowHandle) || (rowHandle == NewRow && HasNewItemRow);
+    internal bool IsRow(int rowHandle) => IsDataRow(rowHandle) || (rowHandle == NewRow && HasNewItemRow);
 
-    internal bool IsEditable(GridColumn column) => column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+    internal object GetCellValue(object row, GridColumn column) => FindProperty(row, column.FieldName)?.GetValue(row);
 
-    internal string GetFocusedRowError(GridColumn column) => columnErrors.TryGetValue(column, out var text) ? text : null;
-
-    internal object GetCellValue(object row, GridColumn column) => row == null ? null : FindProperty(row, column.FieldName)?.GetValue(row);
-
-    internal void PlaceEditor(Rectangle bounds)
-    {
-        if (ActiveEditor != null)
-        {
-            ActiveEditor.Visible = !bounds.IsEmpty;
-            if (!bounds.IsEmpty)
-            {
-                ActiveEditor.Bounds = bounds;
-            }
-        }
-    }
-
-    private PropertyDescriptor FindProperty(object row, string fieldName)
-    {
-        if (string.IsNullOrEmpty(fieldName))
-        {
-            return null;
-        }
-        var properties = DataList is ITypedList typed ? typed.GetItemProperties(null) : TypeDescriptor.GetProperties(row);
-        return properties.Find(fieldName, false) ?? properties.Find(fieldName, true);
-    }
+    private static PropertyDescriptor FindProperty(object row, string fieldName) =>
+        row == null || string.IsNullOrEmpty(fieldName) ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true);
 
     private void SetFocus(int value)
     {
         int previous = focusedRowHandle;
-        if (previous == NewRow)
-        {
-            newRow = null;
-        }
+        newRow = null;
         focusedRowHandle = value;
         focusedObject = IsDataRow(value) ? DataList[value] : null;
         rowModified = false;
-        editedRow = null;
         columnErrors.Clear();
         FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, value));
         MakeRowVisible(value);
@@ -362,81 +335,15 @@ public class ColumnView : BaseView
 
     private bool CreateNewRow()
     {
-        // The element type comes from the list's IList<T>, else from its first item.
-        var list = DataList;
-        var generic = list?.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>));
-        var type = generic != null && generic.GetGenericArguments()[0] != typeof(object)
-            ? generic.GetGenericArguments()[0]
-            : list != null && list.Count > 0 ? list[0]?.GetType() : null;
+        // The element type comes from the list's typed indexer, else from its first item.
+        var type = ListBindingHelper.GetListItemType(DataList);
         if (type == null || type.IsAbstract || type.IsInterface)
         {
             return false;
         }
         newRow = Activator.CreateInstance(type, true);
         InitNewRow?.Invoke(this, new InitNewRowEventArgs(NewRow));
-        Repaint();
         return newRow != null;
-    }
-
-    private bool HandleInvalidRow(object row, string errorText)
-    {
-        var args = new InvalidRowExceptionEventArgs(row, errorText);
-        InvalidRowException?.Invoke(this, args);
-        Repaint();
-        switch (args.ExceptionMode)
-        {
-            case ExceptionMode.DisplayError:
-                MessageBox.Show(GridControl?.FindForm(), string.IsNullOrEmpty(args.ErrorText) ? "The row is not valid." : args.ErrorText,
-                    "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            case ExceptionMode.ThrowException:
-                throw new InvalidOperationException(args.ErrorText);
-            case ExceptionMode.Ignore:
-                // The row's edits are dropped and the focus may move on.
-                CancelUpdateCurrentRow();
-                return true;
-            default:
-                return false;
-        }
-    }
-
-    private bool PostEditorCore(bool close)
-    {
-        var editor = ActiveEditor;
-        if (editor == null)
-        {
-            return true;
-        }
-        var column = EditorColumn;
-        var args = new BaseContainerValidateEditorEventArgs(editor.EditValue);
-        ValidatingEditor?.Invoke(this, args);
-        if (ActiveEditor != editor)
-        {
-            return true;
-        }
-        editor.ErrorText = args.Valid ? null : string.IsNullOrEmpty(args.ErrorText) ? "Invalid value" : args.ErrorText;
-        var row = GetFocusedRow();
-        if (args.Valid && row != null && IsEditable(column) && !(column.ColumnEdit?.ReadOnly ?? false))
-        {
-            try
-            {
-                WriteCellValue(row, column, args.Value);
-            }
-            catch (Exception ex)
-            {
-                editor.ErrorText = (ex.InnerException ?? ex).Message;
-            }
-        }
-        if (!string.IsNullOrEmpty(editor.ErrorText))
-        {
-            return false;
-        }
-        if (close)
-        {
-            RemoveEditor();
-        }
-        Repaint();
-        return true;
     }
 
     private void WriteCellValue(object row, GridColumn column, object value)
@@ -447,58 +354,18 @@ public class ColumnView : BaseView
             return;
         }
         var type = property.PropertyType;
-        var target = Nullable.GetUnderlyingType(type) ?? type;
-        if (value == null || value == DBNull.Value || (value is string empty && empty.Length == 0 && target != typeof(string)))
+        if (value == null || value == DBNull.Value || (value as string == string.Empty && type != typeof(string)))
         {
-            value = type.IsValueType && target == type ? Activator.CreateInstance(type) : null;
+            value = type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
         }
         else if (!type.IsInstanceOfType(value))
         {
-            value = value is string text && property.Converter != null && property.Converter.CanConvertFrom(typeof(string))
-                ? property.Converter.ConvertFromString(text)
-                : Convert.ChangeType(value, target);
+            value = property.Converter.ConvertFrom(value);
         }
-        if (Equals(property.GetValue(row), value))
+        if (!Equals(property.GetValue(row), value))
         {
-            return;
+            property.SetValue(row, value);
+            rowModified = true;
         }
-        if (!rowModified && row != newRow && row is IEditableObject editable)
-        {
-            editable.BeginEdit();
-            editedRow = editable;
-        }
-        property.SetValue(row, value);
-        rowModified = true;
-    }
-
-    private void RemoveEditor()
-    {
-        var editor = ActiveEditor;
-        var grid = GridControl;
-        ActiveEditor = null;
-        EditorColumn = null;
-        editorJustOpened = false;
-        // The grid takes the focus back before and after the removal (Mono moves focus asynchronously).
-        bool refocus = grid != null && editor.ContainsFocus && !grid.IsLeaving;
-        if (refocus)
-        {
-            grid.Focus();
-        }
-        grid?.Controls.Remove(editor);
-        if (refocus && !grid.Focused)
-        {
-            grid.Focus();
-        }
-        editor.Attach(null);
-        // Disposed later: the editor may be inside one of its own event handlers.
-        if (grid != null && grid.IsHandleCreated)
-        {
-            grid.BeginInvoke(new Action(editor.Dispose));
-        }
-        else
-        {
-            editor.Dispose();
-        }
-        Repaint();
     }
 }

@@ -17,28 +17,19 @@ public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColu
 
 public class RowObjectEventArgs : EventArgs
 {
-    public RowObjectEventArgs(int rowHandle, object row)
-    {
-        RowHandle = rowHandle;
-        Row = row;
-    }
+    public RowObjectEventArgs(int rowHandle, object row) => (RowHandle, Row) = (rowHandle, row);
 
     public int RowHandle { get; }
 
     public object Row { get; }
 }
 
-public class ValidateRowEventArgs : EventArgs
+public class ValidateRowEventArgs : RowObjectEventArgs
 {
     public ValidateRowEventArgs(int rowHandle, object row)
+        : base(rowHandle, row)
     {
-        RowHandle = rowHandle;
-        Row = row;
     }
-
-    public int RowHandle { get; }
-
-    public object Row { get; }
 
     public bool Valid { get; set; } = true;
 
@@ -47,11 +38,7 @@ public class ValidateRowEventArgs : EventArgs
 
 public class InvalidRowExceptionEventArgs : EventArgs
 {
-    public InvalidRowExceptionEventArgs(object row, string errorText)
-    {
-        Row = row;
-        ErrorText = errorText;
-    }
+    public InvalidRowExceptionEventArgs(object row, string errorText) => (Row, ErrorText) = (row, errorText);
 
     public object Row { get; }
 
@@ -62,11 +49,8 @@ public class InvalidRowExceptionEventArgs : EventArgs
 
 public class FocusedRowChangedEventArgs : EventArgs
 {
-    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-    {
-        PrevFocusedRowHandle = prevFocusedRowHandle;
-        FocusedRowHandle = focusedRowHandle;
-    }
+    public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) =>
+        (PrevFocusedRowHandle, FocusedRowHandle) = (prevFocusedRowHandle, focusedRowHandle);
 
     public int PrevFocusedRowHandle { get; }
 
@@ -75,11 +59,8 @@ public class FocusedRowChangedEventArgs : EventArgs
 
 public class FocusedColumnChangedEventArgs : EventArgs
 {
-    public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
-    {
-        PrevFocusedColumn = prevFocusedColumn;
-        FocusedColumn = focusedColumn;
-    }
+    public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) =>
+        (PrevFocusedColumn, FocusedColumn) = (prevFocusedColumn, focusedColumn);
 
     public GridColumn PrevFocusedColumn { get; }
 

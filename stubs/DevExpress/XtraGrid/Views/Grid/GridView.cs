@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -17,13 +16,6 @@ public class GridView : ColumnView
     private const TextFormatFlags CellText = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis
         | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix;
     private int topRow;
-    private bool layingOut;
-
-    public GridView()
-    {
-        Appearance.Changed += (s, e) => Repaint();
-        OptionsView.Changed += (s, e) => RefreshData();
-    }
 
     public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -39,30 +31,33 @@ public class GridView : ColumnView
 
     internal override bool HasNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None;
 
-    private Font Font => GridControl?.Font ?? Control.DefaultFont;
+    private bool NewRowOnTop => OptionsView.NewItemRowPosition == NewItemRowPosition.Top;
+
+    private Font Font => GridControl.Font;
 
     private int RowHeight => Math.Max(20, Font.Height + 6);
 
     private int RowsTop => (OptionsView.ShowGroupPanel ? RowHeight + 10 : 0) + RowHeight;
 
-    private int Capacity => Math.Max(1, ((GridControl?.ClientSize.Height ?? 0) - RowsTop) / RowHeight);
+    private int Capacity => Math.Max(1, (GridControl.ClientSize.Height - RowsTop) / RowHeight);
 
     private int DisplayRowCount => RowCount + (HasNewItemRow ? 1 : 0);
 
+    /// <summary>Keeps the rows scrolled into range and the open editor over its cell.</summary>
     internal override void LayoutChanged()
     {
-        var grid = GridControl;
-        if (grid == null || layingOut)
+        if (GridControl == null)
         {
             return;
         }
-        layingOut = true;
         topRow = Math.Max(0, Math.Min(topRow, DisplayRowCount - Capacity));
-        grid.UpdateScroll(DisplayRowCount, Capacity, topRow);
-        var cell = EditorColumn == null ? Rectangle.Empty : GetCellBounds(FocusedRowHandle, EditorColumn);
-        PlaceEditor(cell.IsEmpty ? cell : new Rectangle(cell.X, cell.Y, cell.Width - 1, cell.Height - 1));
-        grid.Invalidate();
-        layingOut = false;
+        if (ActiveEditor != null)
+        {
+            var cell = GetCellBounds(FocusedRowHandle, EditorColumn);
+            ActiveEditor.Visible = !cell.IsEmpty;
+            ActiveEditor.Bounds = cell.IsEmpty ? ActiveEditor.Bounds : new Rectangle(cell.X, cell.Y, cell.Width - 1, cell.Height - 1);
+        }
+        GridControl.Invalidate();
     }
 
     internal override void MakeRowVisible(int rowHandle)
@@ -74,123 +69,83 @@ public class GridView : ColumnView
         }
     }
 
-    internal void OnScroll(int top)
+    internal void Scroll(int rows)
     {
-        topRow = top;
+        topRow += rows;
         LayoutChanged();
     }
 
-    internal void Scroll(int rows) => OnScroll(topRow + rows);
-
     internal void Paint(Graphics g)
     {
-        var grid = GridControl;
-        int width = grid.ViewWidth;
-        int rowHeight = RowHeight;
-        g.Clear(SystemColors.Window);
+        int width = GridControl.ClientSize.Width;
         int y = 0;
+        g.Clear(SystemColors.Window);
         if (OptionsView.ShowGroupPanel)
         {
-            var panel = new Rectangle(0, 0, width, rowHeight + 10);
+            var panel = new Rectangle(0, 0, width, y = RowHeight + 10);
             g.FillRectangle(SystemBrushes.ControlLight, panel);
-            TextRenderer.DrawText(g, "Drag a column header here to group by that column", Font, Rectangle.Inflate(panel, -6, 0), SystemColors.GrayText, CellText);
-            y = panel.Bottom;
+            DrawText(g, "Drag a column header here to group by that column", Font, Rectangle.Inflate(panel, -6, 0), SystemColors.GrayText);
         }
         var layout = ColumnLayout();
-        foreach (var column in layout)
+        foreach (var (column, x, w) in layout)
         {
-            var header = new Rectangle(column.Value.X, y, column.Value.Width, rowHeight);
-            g.FillRectangle(SystemBrushes.Control, header);
-            g.DrawRectangle(SystemPens.ControlDark, header.X, header.Y, header.Width - 1, header.Height - 1);
-            TextRenderer.DrawText(g, column.Key.Caption ?? string.Empty, Font, Rectangle.Inflate(header, -4, 0), SystemColors.ControlText, CellText);
+            g.FillRectangle(SystemBrushes.Control, x, y, w, RowHeight);
+            g.DrawRectangle(SystemPens.ControlDark, x, y, w - 1, RowHeight - 1);
+            DrawText(g, column.Caption, Font, new Rectangle(x + 4, y, w - 8, RowHeight), SystemColors.ControlText);
         }
-        for (int index = topRow; index < DisplayRowCount && (y += rowHeight) < grid.ClientSize.Height; index++)
+        for (int index = topRow; index < DisplayRowCount && (y += RowHeight) < GridControl.ClientSize.Height; index++)
         {
-            PaintRow(g, HandleAt(index), new Rectangle(0, y, width, rowHeight), layout);
+            PaintRow(g, HandleAt(index), new Rectangle(0, y, width, RowHeight), layout);
         }
     }
 
+    /// <summary>A click focuses the cell; a click on the focused cell opens its editor.</summary>
     internal void HandleMouseDown(MouseEventArgs e)
     {
-        if (e.Button != MouseButtons.Left || !HitTest(e.Location, out int handle, out var column) || !CloseEditor())
+        int index = e.Y < RowsTop ? -1 : topRow + (e.Y - RowsTop) / RowHeight;
+        var column = ColumnLayout().FirstOrDefault(c => e.X >= c.X && e.X < c.X + c.W).Column;
+        if (e.Button != MouseButtons.Left || index < 0 || index >= DisplayRowCount || column == null || !CloseEditor())
         {
             return;
         }
+        int handle = HandleAt(index);
         bool wasFocusedCell = handle == FocusedRowHandle && column == FocusedColumn;
         FocusedRowHandle = handle;
-        if (FocusedRowHandle != handle)
+        if (FocusedRowHandle == handle)
         {
-            return;
-        }
-        FocusedColumn = column;
-        if (column.ColumnEdit is RepositoryItemButtonEdit item && !(item is RepositoryItemComboBox))
-        {
-            var pressed = HitButton(item, GetCellBounds(handle, column), e.Location);
-            if (pressed != null)
+            FocusedColumn = column;
+            if (wasFocusedCell)
             {
                 ShowEditor();
-                PressButton(item, pressed);
-                return;
             }
         }
-        if (wasFocusedCell)
-        {
-            ShowEditor();
-        }
     }
 
-    internal void HandleDoubleClick(MouseEventArgs e)
-    {
-        if (HitTest(e.Location, out int handle, out var column) && handle == FocusedRowHandle && column == FocusedColumn)
-        {
-            ShowEditor();
-        }
-    }
-
-    internal string GetHintAt(Point point) =>
-        HitTest(point, out int handle, out var column) && handle == FocusedRowHandle ? GetFocusedRowError(column) : null;
-
-    internal bool WantsKey(Keys keyData) => (keyData & Keys.KeyCode) switch
-    {
-        Keys.Up or Keys.Down or Keys.Left or Keys.Right or Keys.Home or Keys.End or Keys.PageUp or Keys.PageDown
-            or Keys.Enter or Keys.Escape or Keys.F2 => true,
-        Keys.Tab => FocusedColumn != null && NextColumn((keyData & Keys.Shift) != 0 ? -1 : 1) != FocusedColumn,
-        _ => false
-    };
+    internal static bool WantsKey(Keys keyData) => (keyData & Keys.KeyCode)
+        is Keys.Up or Keys.Down or Keys.Left or Keys.Right or Keys.Enter or Keys.Escape or Keys.F2;
 
     internal void HandleKeyDown(KeyEventArgs e)
     {
-        e.Handled = true;
-        switch (e.KeyCode)
+        var key = e.KeyCode;
+        if (key == Keys.Up || key == Keys.Down)
         {
-            case Keys.Up:
-            case Keys.Down:
-                MoveRow(e.KeyCode == Keys.Up ? -1 : 1);
-                break;
-            case Keys.PageUp:
-            case Keys.PageDown:
-                MoveRow(e.KeyCode == Keys.PageUp ? -Capacity : Capacity);
-                break;
-            case Keys.Home:
-            case Keys.End:
-                MoveRow(e.KeyCode == Keys.Home ? -DisplayRowCount : DisplayRowCount);
-                break;
-            case Keys.Left:
-            case Keys.Right:
-            case Keys.Tab:
-                FocusedColumn = NextColumn(e.KeyCode == Keys.Left || (e.KeyCode == Keys.Tab && e.Shift) ? -1 : 1);
-                break;
-            case Keys.Enter:
-            case Keys.F2:
-                ShowEditor();
-                break;
-            case Keys.Escape:
-                CancelUpdateCurrentRow();
-                break;
-            default:
-                e.Handled = false;
-                break;
+            MoveRow(key == Keys.Up ? -1 : 1);
         }
+        else if (key == Keys.Left || key == Keys.Right)
+        {
+            var columns = VisibleColumns;
+            int index = columns.IndexOf(FocusedColumn) + (key == Keys.Left ? -1 : 1);
+            FocusedColumn = columns.Count == 0 ? null : columns[Math.Max(0, Math.Min(columns.Count - 1, index))];
+        }
+        else if (key == Keys.Enter || key == Keys.F2)
+        {
+            ShowEditor();
+        }
+        else if (key == Keys.Escape)
+        {
+            CancelUpdateCurrentRow();
+        }
+        e.Handled = WantsKey(key);
     }
 
     internal void HandleKeyPress(KeyPressEventArgs e)
@@ -208,7 +163,7 @@ public class GridView : ColumnView
         e.Handled = true;
     }
 
-    /// <summary>Keys pressed inside the open editor: Enter closes, Escape cancels, Tab and Up/Down close and move.</summary>
+    /// <summary>Keys pressed inside the open editor: Enter closes, Escape cancels, Up/Down close and move.</summary>
     internal bool HandleEditorKey(Keys keyData)
     {
         var key = keyData & Keys.KeyCode;
@@ -220,77 +175,56 @@ public class GridView : ColumnView
         {
             CloseEditor();
         }
-        else if (key == Keys.Tab && CloseEditor())
+        else if ((key == Keys.Up || key == Keys.Down) && !(ActiveEditor is ComboBoxEdit) && CloseEditor())
         {
-            FocusedColumn = NextColumn((keyData & Keys.Shift) != 0 ? -1 : 1);
-        }
-        else if ((key == Keys.Up || key == Keys.Down) && !(ActiveEditor is ComboBoxEdit))
-        {
-            if (CloseEditor())
-            {
-                MoveRow(key == Keys.Up ? -1 : 1);
-            }
+            MoveRow(key == Keys.Up ? -1 : 1);
         }
         else
         {
-            return key == Keys.Tab;
+            return false;
         }
         return true;
     }
 
     internal Rectangle GetCellBounds(int rowHandle, GridColumn column)
     {
-        int index = DisplayIndexOf(rowHandle);
-        var cell = ColumnLayout().FirstOrDefault(c => c.Key == column).Value;
-        return index < topRow || index >= topRow + Capacity || cell.Width == 0
+        int index = DisplayIndexOf(rowHandle) - topRow;
+        var cell = ColumnLayout().FirstOrDefault(c => c.Column == column);
+        return index < 0 || index >= Capacity || cell.Column == null
             ? Rectangle.Empty
-            : new Rectangle(cell.X, RowsTop + (index - topRow) * RowHeight, cell.Width, RowHeight);
+            : new Rectangle(cell.X, RowsTop + index * RowHeight, cell.W, RowHeight);
     }
 
-    private List<KeyValuePair<GridColumn, Rectangle>> ColumnLayout()
+    private static void DrawText(Graphics g, string text, Font font, Rectangle bounds, Color color, TextFormatFlags more = 0) =>
+        TextRenderer.DrawText(g, text, font, bounds, color, CellText | more);
+
+    private List<(GridColumn Column, int X, int W)> ColumnLayout()
     {
         var columns = VisibleColumns;
-        int available = GridControl?.ViewWidth ?? 0;
+        int available = GridControl.ClientSize.Width;
         int total = columns.Sum(c => Math.Max(1, c.Width));
-        var result = new List<KeyValuePair<GridColumn, Rectangle>>();
+        var result = new List<(GridColumn, int, int)>();
         int x = 0;
-        for (int i = 0; i < columns.Count; i++)
+        foreach (var column in columns)
         {
-            int w = Math.Max(1, columns[i].Width);
+            int w = Math.Max(1, column.Width);
             if (OptionsView.ColumnAutoWidth)
             {
-                w = i == columns.Count - 1 ? Math.Max(1, available - x) : w * available / total;
+                w = column == columns.Last() ? Math.Max(1, available - x) : w * available / total;
             }
-            result.Add(new KeyValuePair<GridColumn, Rectangle>(columns[i], new Rectangle(x, 0, w, 0)));
+            result.Add((column, x, w));
             x += w;
         }
         return result;
     }
 
-    private int DisplayIndexOf(int rowHandle)
-    {
-        var position = OptionsView.NewItemRowPosition;
-        if (rowHandle == GridControl.NewItemRowHandle)
-        {
-            return position == NewItemRowPosition.Top ? 0 : position == NewItemRowPosition.Bottom ? RowCount : -1;
-        }
-        return IsDataRow(rowHandle) ? rowHandle + (position == NewItemRowPosition.Top ? 1 : 0) : -1;
-    }
+    private int DisplayIndexOf(int rowHandle) => rowHandle == GridControl.NewItemRowHandle
+        ? (!HasNewItemRow ? -1 : NewRowOnTop ? 0 : RowCount)
+        : IsDataRow(rowHandle) ? rowHandle + (NewRowOnTop ? 1 : 0) : -1;
 
-    private int HandleAt(int displayIndex) => OptionsView.NewItemRowPosition switch
-    {
-        NewItemRowPosition.Top => displayIndex == 0 ? GridControl.NewItemRowHandle : displayIndex - 1,
-        NewItemRowPosition.Bottom => displayIndex == RowCount ? GridControl.NewItemRowHandle : displayIndex,
-        _ => displayIndex
-    };
-
-    private bool HitTest(Point point, out int rowHandle, out GridColumn column)
-    {
-        int index = point.Y < RowsTop ? -1 : topRow + (point.Y - RowsTop) / RowHeight;
-        column = ColumnLayout().FirstOrDefault(c => point.X >= c.Value.X && point.X < c.Value.Right).Key;
-        rowHandle = index >= 0 && index < DisplayRowCount ? HandleAt(index) : GridControl.InvalidRowHandle;
-        return column != null && rowHandle != GridControl.InvalidRowHandle;
-    }
+    private int HandleAt(int displayIndex) => !HasNewItemRow ? displayIndex
+        : NewRowOnTop ? (displayIndex == 0 ? GridControl.NewItemRowHandle : displayIndex - 1)
+        : displayIndex == RowCount ? GridControl.NewItemRowHandle : displayIndex;
 
     private void MoveRow(int delta)
     {
@@ -298,69 +232,10 @@ public class GridView : ColumnView
         if (DisplayRowCount > 0)
         {
             FocusedRowHandle = HandleAt(index < 0 ? 0 : Math.Max(0, Math.Min(DisplayRowCount - 1, index + delta)));
-            LayoutChanged();
         }
     }
 
-    private GridColumn NextColumn(int delta)
-    {
-        var columns = VisibleColumns;
-        int index = columns.IndexOf(FocusedColumn);
-        return columns.Count == 0 ? null : columns[index < 0 ? 0 : Math.Max(0, Math.Min(columns.Count - 1, index + delta))];
-    }
-
-    private void PressButton(RepositoryItemButtonEdit item, EditorButton button)
-    {
-        if (ActiveEditor is ButtonEdit editor)
-        {
-            editor.PerformButtonClick(button);
-        }
-        else
-        {
-            item.RaiseButtonClick((object)ActiveEditor ?? GridControl, new ButtonPressedEventArgs(button));
-        }
-    }
-
-    private EditorButton HitButton(RepositoryItemButtonEdit item, Rectangle cell, Point point)
-    {
-        var buttons = ButtonRects(item, cell, out _);
-        // Without an editable text part the whole cell acts as the (first) button.
-        return buttons.FirstOrDefault(b => b.Value.Contains(point)).Key
-            ?? (item.TextEditStyle != TextEditStyles.Standard ? buttons.FirstOrDefault().Key : null);
-    }
-
-    private List<KeyValuePair<EditorButton, Rectangle>> ButtonRects(RepositoryItemButtonEdit item, Rectangle cell, out Rectangle textArea)
-    {
-        var buttons = item.Buttons.Where(b => b.Visible).ToList();
-        var result = new List<KeyValuePair<EditorButton, Rectangle>>();
-        int left = cell.Left;
-        int right = cell.Right;
-        for (int i = 0; i < buttons.Count; i++)
-        {
-            Rectangle bounds;
-            if (item.TextEditStyle == TextEditStyles.HideTextEditor)
-            {
-                int x = cell.X + cell.Width * i / buttons.Count;
-                bounds = new Rectangle(x, cell.Y, cell.X + cell.Width * (i + 1) / buttons.Count - x, cell.Height);
-                left = right;
-            }
-            else if (buttons[i].IsLeft)
-            {
-                bounds = new Rectangle(left, cell.Y, Math.Min(buttons[i].LayoutWidth(Font), Math.Max(0, right - left)), cell.Height);
-                left += bounds.Width;
-            }
-            else
-            {
-                int w = Math.Min(buttons[i].LayoutWidth(Font), Math.Max(0, right - left));
-                bounds = new Rectangle(right -= w, cell.Y, w, cell.Height);
-            }
-            result.Add(new KeyValuePair<EditorButton, Rectangle>(buttons[i], bounds));
-        }
-        textArea = new Rectangle(left, cell.Y, Math.Max(0, right - left), cell.Height);
-        return result;
-    }
-
-    private void PaintRow(Graphics g, int handle, Rectangle bounds, List<KeyValuePair<GridColumn, Rectangle>> layout)
+    private void PaintRow(Graphics g, int handle, Rectangle bounds, List<(GridColumn Column, int X, int W)> layout)
     {
         bool focusedRow = handle == FocusedRowHandle;
         bool active = GridControl.HasFocusWithin;
@@ -379,24 +254,25 @@ public class GridView : ColumnView
         }
         var row = GetRow(handle);
         using var linePen = new Pen(Appearance.HorzLine.BackOr(Color.FromArgb(214, 214, 214)));
-        if (handle == GridControl.NewItemRowHandle && row == null)
+        if (row == null)
         {
+            // The new item row before a new row was started.
             using var italic = new Font(Font, FontStyle.Italic);
             using var brush = new SolidBrush(focusedRow ? back : Color.FromArgb(250, 250, 242));
             g.FillRectangle(brush, bounds);
-            TextRenderer.DrawText(g, "Click here to add a new row", italic, Rectangle.Inflate(bounds, -4, 0), SystemColors.GrayText, CellText);
+            DrawText(g, "Click here to add a new row", italic, Rectangle.Inflate(bounds, -4, 0), SystemColors.GrayText);
         }
-        foreach (var column in row == null ? new List<KeyValuePair<GridColumn, Rectangle>>() : layout)
+        foreach (var (column, x, w) in row == null ? layout.Take(0) : layout)
         {
-            var cell = new Rectangle(column.Value.X, bounds.Y, column.Value.Width, bounds.Height);
-            bool focusedCell = focusedRow && active && column.Key == FocusedColumn;
+            var cell = new Rectangle(x, bounds.Y, w, bounds.Height);
+            bool focusedCell = focusedRow && active && column == FocusedColumn;
             using (var brush = new SolidBrush(focusedCell ? Appearance.FocusedCell.BackOr(Color.FromArgb(170, 202, 244)) : back))
             {
                 g.FillRectangle(brush, cell);
             }
-            PaintCellContent(g, cell, row, column.Key, focusedCell ? Appearance.FocusedCell.ForeOr(fore) : fore);
+            PaintCellContent(g, cell, row, column, focusedCell ? Appearance.FocusedCell.ForeOr(fore) : fore);
             g.DrawLine(linePen, cell.Right - 1, cell.Top, cell.Right - 1, cell.Bottom - 1);
-            if (focusedRow && GetFocusedRowError(column.Key) != null)
+            if (focusedRow && GetColumnError(column).Length > 0)
             {
                 using var errorPen = new Pen(Color.Red, 2);
                 g.DrawRectangle(errorPen, cell.X + 1, cell.Y + 1, cell.Width - 3, cell.Height - 3);
@@ -406,22 +282,22 @@ public class GridView : ColumnView
         g.DrawLine(linePen, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
     }
 
+    /// <summary>Paints the value, and the buttons (at the right) of a button editor other than a combo box.</summary>
     private void PaintCellContent(Graphics g, Rectangle cell, object row, GridColumn column, Color fore)
     {
-        var textArea = cell;
+        var text = cell;
         if (column.ColumnEdit is RepositoryItemButtonEdit item && !(item is RepositoryItemComboBox))
         {
-            foreach (var button in ButtonRects(item, Rectangle.Inflate(cell, -1, -1), out textArea))
+            foreach (var button in item.Buttons.Where(b => b.Visible))
             {
-                ControlPaint.DrawButton(g, button.Value, button.Key.Enabled ? ButtonState.Normal : ButtonState.Inactive);
-                TextRenderer.DrawText(g, button.Key.DisplayText, Font, button.Value, button.Key.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
-                    CellText | TextFormatFlags.HorizontalCenter);
+                int w = Math.Min(button.LayoutWidth(Font), text.Width);
+                var bounds = new Rectangle(text.Right - w, cell.Y + 1, w, cell.Height - 2);
+                text.Width -= w;
+                ControlPaint.DrawButton(g, bounds, button.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+                DrawText(g, button.DisplayText, Font, bounds, button.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter);
             }
         }
-        var value = GetCellValue(row, column);
-        if (textArea.Width > 0 && value != null && value != DBNull.Value)
-        {
-            TextRenderer.DrawText(g, value.ToString(), Font, Rectangle.Inflate(textArea, -3, 0), fore, CellText);
-        }
+        DrawText(g, GetCellValue(row, column)?.ToString(), Font, Rectangle.Inflate(text, -3, 0), fore);
     }
 }
