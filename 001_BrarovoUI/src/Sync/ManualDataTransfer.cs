@@ -1,7 +1,5 @@
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using Brarovo.Framework.Common;
+using Brarovo.UI;
 using Brarovo.UI.Properties;
 
 namespace Brarovo.Sync.Application
@@ -14,11 +12,8 @@ namespace Brarovo.Sync.Application
     {
         public static void RunDataTransfer()
         {
-            using (var form = new XtraForm { Text = CommonBackOfficeResources.NavigationPanelMenuItemExchangeManualDataTransfer, ClientSize = new Size(320, 80), StartPosition = FormStartPosition.CenterParent })
+            using (var form = new ModuleDialog(CommonBackOfficeResources.NavigationPanelMenuItemExchangeManualDataTransfer))
             {
-                var close = new SimpleButton { Text = CommonBackOfficeResources.CloseButtonCaption, Bounds = new Rectangle(233, 46, 75, 23), DialogResult = DialogResult.Cancel };
-                form.Controls.Add(close);
-                form.CancelButton = close;
                 form.ShowDialog(MainFormInstance.MainForm);
             }
         }

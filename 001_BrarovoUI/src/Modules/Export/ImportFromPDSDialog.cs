@@ -1,27 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
+using Brarovo.UI;
 using Brarovo.UI.Properties;
-using DevExpress.XtraEditors;
 
 namespace Brarovo.Export
 {
-    public class ImportFromPDSDialog : XtraForm
+    public class ImportFromPDSDialog : ModuleDialog
     {
-        public ImportFromPDSDialog()
+        public ImportFromPDSDialog() : base(CommonBackOfficeResources.ImportFromPDSDialogCaption)
         {
-            Text = CommonBackOfficeResources.ImportFromPDSDialogCaption;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 160);
-            var closeButton = new SimpleButton
-            {
-                Text = CommonBackOfficeResources.CloseButtonCaption,
-                DialogResult = DialogResult.Cancel,
-                Size = new Size(75, 23),
-                Location = new Point(333, 125),
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right
-            };
-            Controls.Add(closeButton);
-            CancelButton = closeButton;
         }
     }
 }

@@ -1,27 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
 using Brarovo.UI.Properties;
-using DevExpress.XtraEditors;
 
 namespace Brarovo.UI.Common.LookAndFeel
 {
-    public class LookAndFeelChangeForm : XtraForm
+    public class LookAndFeelChangeForm : ModuleDialog
     {
-        public LookAndFeelChangeForm()
+        public LookAndFeelChangeForm() : base(CommonBackOfficeResources.LookAndFeelChangeFormCaption)
         {
-            Text = CommonBackOfficeResources.LookAndFeelChangeFormCaption;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 160);
-            var closeButton = new SimpleButton
-            {
-                Text = CommonBackOfficeResources.CloseButtonCaption,
-                DialogResult = DialogResult.Cancel,
-                Size = new Size(75, 23),
-                Location = new Point(333, 125),
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right
-            };
-            Controls.Add(closeButton);
-            CancelButton = closeButton;
         }
     }
 }

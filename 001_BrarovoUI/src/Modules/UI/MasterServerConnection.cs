@@ -1,27 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
 using Brarovo.UI.Properties;
-using DevExpress.XtraEditors;
 
 namespace Brarovo.UI
 {
-    public class MasterServerConnection : XtraForm
+    public class MasterServerConnection : ModuleDialog
     {
-        public MasterServerConnection()
+        public MasterServerConnection() : base(CommonBackOfficeResources.MasterServerConnectionCaption)
         {
-            Text = CommonBackOfficeResources.MasterServerConnectionCaption;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 160);
-            var closeButton = new SimpleButton
-            {
-                Text = CommonBackOfficeResources.CloseButtonCaption,
-                DialogResult = DialogResult.Cancel,
-                Size = new Size(75, 23),
-                Location = new Point(333, 125),
-                Anchor = AnchorStyles.Bottom | AnchorStyles.Right
-            };
-            Controls.Add(closeButton);
-            CancelButton = closeButton;
         }
     }
 }
