@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Brarovo.BackServer;
 using Brarovo.Data;
-using Brarovo.Framework.Data;
 
 namespace Brarovo.UI.NomenclatureManagement.Managers
 {
@@ -21,9 +21,7 @@ namespace Brarovo.UI.NomenclatureManagement.Managers
       owner.Cursor = Cursors.WaitCursor;
       try
       {
-        return EntityManager.INSTANCE.GetAllNotDeleted<SupplierPriceList>(list => !list.Supplier.Deleted && list.IsActiveOn(date))
-          .OrderByDescending(list => list.DateFrom)
-          .ToList();
+        return BackServerStub.Instance.GetPriceLists(date).ToList();
       }
       finally
       {
