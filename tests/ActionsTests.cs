@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Brarovo.Common;
 using Brarovo.Common.Deployment;
@@ -119,10 +122,23 @@ namespace Brarovo.Tests
         public void HelpAboutAndWebLinksOpenOrTellWhyNot()
         {
             Ui.WithDialogs(() => NavigationPanelFullHelper.About.Click(), Ui.Press("OK", VersionInfo.String));
-            Ui.WithDialogs(() => NavigationPanelFullHelper.SalesForecast.Click(), Ui.Press("OK", "No web address"));
-            Config.File["WebLink.SalesForecast"] = "/nonexistent/page.html";
-            Ui.WithDialogs(() => NavigationPanelFullHelper.SalesForecast.Click(), Ui.Press("OK", "/nonexistent/page.html"));
+            var opener = Path.Combine(Path.GetTempPath(), "opener");
+            Directory.CreateDirectory(opener);
+            File.WriteAllText(Path.Combine(opener, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.url\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(opener, "xdg-open")).WaitForExit();
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", opener + ":" + path);
+            NavigationPanelFullHelper.SalesForecast.Click();
+            for (var i = 0; i < 100 && !File.Exists(Path.Combine(opener, "xdg-open.url")); i++) Thread.Sleep(50);
+            Assert.Equal(Config.File["WebLink.SalesForecast"], File.ReadAllText(Path.Combine(opener, "xdg-open.url")).Trim());
+            Directory.Delete(opener, true);
+            Environment.SetEnvironmentVariable("PATH", "/nonexistent");
+            Ui.WithDialogs(() => NavigationPanelFullHelper.SalesForecast.Click(), Ui.Press("OK", "sales-forecast"));
+            Environment.SetEnvironmentVariable("PATH", path);
+            var address = Config.File["WebLink.SalesForecast"];
             Config.File["WebLink.SalesForecast"] = null;
+            Ui.WithDialogs(() => NavigationPanelFullHelper.SalesForecast.Click(), Ui.Press("OK", "No web address"));
+            Config.File["WebLink.SalesForecast"] = address;
         }
 
         [Fact]

@@ -1,7 +1,10 @@
 extern alias licenseserver;
 
 using System;
+using System.IO;
+using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.Xml;
 using Brarovo.Common;
 using Brarovo.UI;
 using Brarovo.UI.BraratroBizConnection;
@@ -53,6 +56,9 @@ namespace Brarovo.Tests
                 Assert.True(LicenseExpirationObserver.Check());
             }
             Assert.True(LicenseExpirationObserver.IsLicenseExpired);
+            var answer = "<BraratroBizLicenseQueryResult xmlns=\"Brarovo.Card.Presentation.DTO\"><Description>No status</Description></BraratroBizLicenseQueryResult>";
+            var read = (BraratroBizLicenseQueryResult)new DataContractSerializer(typeof(BraratroBizLicenseQueryResult)).ReadObject(XmlReader.Create(new StringReader(answer)));
+            Assert.NotEqual(BraratroBizLicenseStatus.Valid, read.Status);
         }
 
         [Fact]

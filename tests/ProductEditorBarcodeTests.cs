@@ -180,6 +180,11 @@ namespace Brarovo.Tests
             Assert.False(KeyboardInputService.Instance.BlockOnHold);
             page.UpdateBarcodeFromReader("222");
             Assert.Equal("4601234567893=;4601111111116=Box 1.5 kg", Barcodes());
+            Ui.Field<GridControl>(page, "brarovoGridBarcode").Focus();
+            view.FocusedColumn = Column("columnBarcode");
+            Assert.True(KeyboardInputService.Instance.BlockOnHold);
+            form.Close();
+            Assert.False(KeyboardInputService.Instance.BlockOnHold);
         }
 
         [Fact]

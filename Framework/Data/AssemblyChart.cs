@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Brarovo.Data
 {
@@ -30,6 +31,17 @@ namespace Brarovo.Data
         public bool IsActiveOn(DateTime date)
         {
             return DateFrom <= date && (DateTo == null || date.Date <= DateTo.Value);
+        }
+
+        /// <summary>
+        /// The one version of a product's charts in force on the date: a version with no end is in
+        /// force until the next version starts.
+        /// </summary>
+        public static AssemblyChart VersionInForceOn(IEnumerable<AssemblyChart> versions, DateTime date)
+        {
+            var ordered = versions.OrderBy(chart => chart.DateFrom).ToList();
+            return ordered.Where((chart, i) => chart.IsActiveOn(date) && (chart.DateTo != null || i + 1 == ordered.Count || date < ordered[i + 1].DateFrom))
+                .LastOrDefault();
         }
     }
 }

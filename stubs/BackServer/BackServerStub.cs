@@ -142,7 +142,7 @@ namespace Brarovo.BackServer
         /// </summary>
         private decimal GetUnitCost(Product product, DateTime date, IDictionary<Product, ProductCostAndOutput> result, bool withIngredients)
         {
-            var chart = GetAssemblyCharts(product).FirstOrDefault(c => c.IsActiveOn(date));
+            var chart = AssemblyChart.VersionInForceOn(GetAssemblyCharts(product), date);
             decimal unitCost;
             if (chart != null && chart.AssembledAmount != 0)
             {
@@ -161,11 +161,6 @@ namespace Brarovo.BackServer
                 result[product] = new ProductCostAndOutput(unitCost, 1m);
             }
             return unitCost;
-        }
-
-        public IEnumerable<Announcement> GetAnnouncements()
-        {
-            return GetAll<Announcement>().Where(a => !a.Deleted).OrderByDescending(a => a.Date);
         }
 
         private void Read(XElement root, string name, Func<XElement, Entity> create)
@@ -258,6 +253,7 @@ namespace Brarovo.BackServer
                 {
                     Id = (Guid)i.Attribute("id"),
                     Product = Find<Product>(i.Attribute("product")),
+                    Deleted = (bool?)i.Attribute("deleted") ?? false,
                     Amount = decimal.Parse((string)i.Attribute("amount"), CultureInfo.InvariantCulture)
                 });
             }

@@ -36,7 +36,10 @@ namespace Brarovo.UI.Common.BraratroWeb
                 {
                     throw new InvalidOperationException(CommonBackOfficeResources.SafeBrowserOpenerNoAddress);
                 }
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                // Mono's shell execute opens nothing; the desktop's opener starts the browser there.
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Exception e)
             {

@@ -3,7 +3,7 @@ using Brarovo.Common;
 namespace Brarovo.UI.Common
 {
     /// <summary>
-    /// Shows the item when the company'\''s regional feature is on, or off when that is asked for.
+    /// Shows the item when the company's regional feature is on, or off when that is asked for.
     /// </summary>
     public class RegionalFeatureVisibleCondition : IMenuItemVisibleCondition
     {

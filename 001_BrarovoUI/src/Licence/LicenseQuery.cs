@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Text;
+using System.Threading.Tasks;
 using Brarovo.Common;
 using Brarovo.UI.BraratroBizLicenseQueryController;
 
@@ -38,7 +39,9 @@ namespace Brarovo.UI.BraratroBizConnection
             var client = new BraratroBizLicenseQueryServiceClient(binding, new EndpointAddress(Config.File["LicenseServiceUrl"]));
             try
             {
-                return client.GetLicenseStatus(HardwareId, licenseId, companyName);
+                // Made off the UI thread: under Mono a call within the window's synchronization context
+                // now and then hangs until its timeout.
+                return Task.Run(() => client.GetLicenseStatus(HardwareId, licenseId, companyName)).GetAwaiter().GetResult();
             }
             finally
             {

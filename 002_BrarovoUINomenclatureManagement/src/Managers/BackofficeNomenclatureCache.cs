@@ -34,7 +34,8 @@ namespace Brarovo.UI.NomenclatureManagement.Managers
     {
       var today = DateTime.Now.Date;
       var prices = new Dictionary<Product, ProductCostAndOutput>();
-      foreach (var chart in EntityManager.INSTANCE.GetAllNotDeleted<AssemblyChart>(chart => chart.IsActiveOn(today)))
+      var charts = EntityManager.INSTANCE.GetAllNotDeleted<AssemblyChart>(chart => true).GroupBy(chart => chart.AssembledProduct);
+      foreach (var chart in charts.Select(versions => AssemblyChart.VersionInForceOn(versions, today)).Where(chart => chart != null))
       {
         foreach (var price in ServiceClientFactory.StoreService.GetProductCostPricesByAssemblyChartsAndDate(Department, chart, today, true).Call())
         {

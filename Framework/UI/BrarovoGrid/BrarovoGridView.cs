@@ -8,7 +8,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
         public BrarovoGridView()
         {
             FocusedRowChanged += (sender, args) =>
-                FocusedDataRecordChanged?.Invoke(this, new FocusedDataRecordChangedEventArgs(GetFocusedRow()));
+                FocusedDataRecordChanged?.Invoke(this, new FocusedDataRecordChangedEventArgs());
         }
 
         /// <summary>

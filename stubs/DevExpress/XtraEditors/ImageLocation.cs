@@ -3,14 +3,5 @@ namespace DevExpress.XtraEditors;
 
 public enum ImageLocation
 {
-    Default,
-    TopCenter,
-    TopLeft,
-    TopRight,
-    MiddleCenter,
-    MiddleLeft,
-    MiddleRight,
-    BottomCenter,
-    BottomLeft,
-    BottomRight
+    MiddleCenter
 }

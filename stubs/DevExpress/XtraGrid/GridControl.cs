@@ -194,6 +194,18 @@ public class GridControl : UserControl, ISupportInitialize
         base.OnLeave(e);
     }
 
+    protected override void OnLostFocus(EventArgs e)
+    {
+        base.OnLostFocus(e);
+        // Mono raises no Leave when the window closes: the view hears here that the grid lost focus,
+        // unless the focus went to the grid's own editor.
+        if (entered && (mainView as ColumnView)?.ActiveEditor == null)
+        {
+            entered = false;
+            mainView?.RaiseLostFocus();
+        }
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && boundList != null)

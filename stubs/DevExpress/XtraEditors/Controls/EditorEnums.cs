@@ -4,27 +4,9 @@ namespace DevExpress.XtraEditors.Controls;
 public enum ButtonPredefines
 {
     Glyph,
-    Close,
-    Right,
-    Left,
-    Up,
-    Down,
-    Ok,
-    Plus,
-    Minus,
-    Redo,
-    Undo,
-    Delete,
-    Search,
-    Clear,
-    Separator,
     Ellipsis,
     Combo,
-    DropDown,
-    SpinUp,
-    SpinDown,
-    SpinRight,
-    SpinLeft
+    DropDown
 }
 
 public enum TextEditStyles
@@ -37,7 +19,5 @@ public enum TextEditStyles
 public enum ExceptionMode
 {
     DisplayError,
-    ThrowException,
-    NoAction,
-    Ignore
+    NoAction
 }

@@ -4,11 +4,5 @@ namespace DevExpress.XtraEditors.Mask;
 public enum MaskType
 {
     None,
-    Numeric,
-    DateTime,
-    DateTimeAdvancingCaret,
-    RegEx,
-    Regular,
-    Simple,
-    Custom
+    RegEx
 }

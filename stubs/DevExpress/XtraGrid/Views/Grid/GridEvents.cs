@@ -6,8 +6,7 @@ namespace DevExpress.XtraGrid.Views.Grid;
 public enum NewItemRowPosition
 {
     None,
-    Top,
-    Bottom
+    Top
 }
 
 public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
