@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,9 +37,7 @@ namespace Brarovo.UI.NomenclatureManagement
     public List<AssemblyChartRecord> FormAssemblyChartRecords(IDictionary<AssemblyChart, AssemblyChartVersionWarning> assemblyCharts)
     {
       var charts = assemblyCharts.Keys.OrderBy(chart => chart.DateFrom).ToList();
-      return charts.Select((chart, i) => new AssemblyChartRecord(chart, chart.DateFrom,
-          chart.DateTo?.Date.AddDays(1).AddTicks(-1) ?? (i + 1 < charts.Count ? charts[i + 1].DateFrom.AddTicks(-1) : DateTime.MaxValue)))
-        .ToList();
+      return charts.Select((chart, i) => new AssemblyChartRecord(chart, chart.DateFrom, AssemblyChart.InForceTo(charts, i))).ToList();
     }
   }
 }

@@ -26,22 +26,24 @@ namespace Brarovo.Data
         public List<AssemblyChartItem> Items { get; } = new List<AssemblyChartItem>();
 
         /// <summary>
-        /// True when the day of the date lies from DateFrom to DateTo, both included.
+        /// The end of the time in force of the version at the index among a product's versions in
+        /// the order they start: the end of its last day, else until the next version starts, else
+        /// for ever.
         /// </summary>
-        public bool IsActiveOn(DateTime date)
+        public static DateTime InForceTo(IList<AssemblyChart> ordered, int index)
         {
-            return DateFrom <= date && (DateTo == null || date.Date <= DateTo.Value);
+            return ordered[index].DateTo?.Date.AddDays(1).AddTicks(-1)
+                ?? (index + 1 < ordered.Count ? ordered[index + 1].DateFrom.AddTicks(-1) : DateTime.MaxValue);
         }
 
         /// <summary>
-        /// The one version of a product's charts in force on the date: a version with no end is in
-        /// force until the next version starts.
+        /// The version of a product's charts in force on the date; where times overlap, the one
+        /// that starts first.
         /// </summary>
         public static AssemblyChart VersionInForceOn(IEnumerable<AssemblyChart> versions, DateTime date)
         {
             var ordered = versions.OrderBy(chart => chart.DateFrom).ToList();
-            return ordered.Where((chart, i) => chart.IsActiveOn(date) && (chart.DateTo != null || i + 1 == ordered.Count || date < ordered[i + 1].DateFrom))
-                .LastOrDefault();
+            return ordered.Where((chart, i) => chart.DateFrom <= date && date <= InForceTo(ordered, i)).FirstOrDefault();
         }
     }
 }
