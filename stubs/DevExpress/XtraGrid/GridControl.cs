@@ -185,11 +185,7 @@ public class GridControl : UserControl, ISupportInitialize
         {
             IsLeaving = false;
         }
-        if (entered)
-        {
-            entered = false;
-            mainView?.RaiseLostFocus();
-        }
+        MarkLeft();
         Invalidate();
         base.OnLeave(e);
     }
@@ -199,10 +195,9 @@ public class GridControl : UserControl, ISupportInitialize
         base.OnLostFocus(e);
         // Mono raises no Leave when the window closes: the view hears here that the grid lost focus,
         // unless the focus went to the grid's own editor.
-        if (entered && (mainView as ColumnView)?.ActiveEditor == null)
+        if ((mainView as ColumnView)?.ActiveEditor == null)
         {
-            entered = false;
-            mainView?.RaiseLostFocus();
+            MarkLeft();
         }
     }
 
@@ -222,6 +217,15 @@ public class GridControl : UserControl, ISupportInitialize
             entered = true;
             mainView?.RaiseGotFocus();
             Invalidate();
+        }
+    }
+
+    private void MarkLeft()
+    {
+        if (entered)
+        {
+            entered = false;
+            mainView?.RaiseLostFocus();
         }
     }
 
