@@ -40,7 +40,9 @@ namespace Brarovo.UI.NomenclatureManagement
 
     void ManagerOnCloseAllWindows(object sender, EventArgs eventArgs)
     {
-      map.Clear();
+      lock (mutex) {
+        map.Clear();
+      }
     }
 
     public void UpdateCurrentCostPrices()
@@ -60,18 +62,22 @@ namespace Brarovo.UI.NomenclatureManagement
     /// </summary>
     void ClearOldCostPrices(IEnumerable<Guid> guids)
     {
-      map.ForEach(d => d.Value.AssemblyChartIds.Remove(guids));
+      lock (mutex) {
+        map.ForEach(d => d.Value.AssemblyChartIds.Remove(guids));
+      }
     }
 
     public void UpdateCostPricesByDate(DateTime dt, AssemblyChart assemblyChart)
     {
       // Each chart is requested only once per date. The id is marked before the async call
       // returns, so repeat calls made during the request do not send it again.
-      if (map.ContainsKey(dt) && map[dt].AssemblyChartIds.Contains(assemblyChart.Id))
-        return;
-      if (!map.ContainsKey(dt))
-        map[dt] = new AssemblyChartCostPrices();
-      map[dt].AssemblyChartIds.UnionWith(assemblyChart.Id.AsSequence());
+      lock (mutex) {
+        if (map.ContainsKey(dt) && map[dt].AssemblyChartIds.Contains(assemblyChart.Id))
+          return;
+        if (!map.ContainsKey(dt))
+          map[dt] = new AssemblyChartCostPrices();
+        map[dt].AssemblyChartIds.UnionWith(assemblyChart.Id.AsSequence());
+      }
       Guid capturedId = assemblyChart.Id;
       DateTime capturedDateTime = dt;
       var call = ServiceClientFactory.StoreService.GetProductCostPricesByAssemblyChartsAndDate(BackofficeNomenclatureCache.Department, assemblyChart, dt, true);
