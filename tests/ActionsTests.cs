@@ -60,6 +60,14 @@ namespace Brarovo.Tests
             Ui.WithDialogs(() => NavigationPanelFullHelper.BraratroDj.Click(), Ui.Press("OK", "could not be started"));
             Config.File["Component.Front"] = "/bin/true";
             Assert.Equal("/bin/true", InstallerHelper.GetRmsComponent(RmsComponentId.Front).ExecutableFilePath);
+            // Processes that start and end while the list is read are passed over, and no click tells
+            // that the program could not be started. The answers left unused are expected.
+            var messages = 0;
+            var busy = Process.Start("sh", "-c 'while true; do /bin/sleep 0; done'");
+            Record.Exception(() => Ui.WithDialogs(() => { for (var i = 0; i < 10; i++) { NavigationPanelFullHelper.FrontOffice.Click(); Thread.Sleep(100); } },
+                Enumerable.Repeat<Action<Form>>(form => { messages++; Ui.Press("OK")(form); }, 10).ToArray()));
+            busy.Kill();
+            Assert.Equal(0, messages);
             Config.File["Component.Front"] = null;
             Ui.WithDialogs(() => NavigationPanelFullHelper.AdministrationRunTeamViewer(BackVisualizationMode.Local).Click(), Ui.Press("OK", "remote support tool"));
             Config.File["TeamViewerPath"] = "/bin/true";

@@ -1,6 +1,7 @@
 #region
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.IO;
@@ -1669,7 +1670,13 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuBraratroLiteExcludedPermItem(
                     CommonBackOfficeResources.NavigationPanelMenuItemAdministrationChangeUiTheme,
-                    () => new LookAndFeelChangeForm().ShowDialog(MainFormInstance.MainForm));
+                    () =>
+                    {
+                        using (var form = new LookAndFeelChangeForm())
+                        {
+                            form.ShowDialog(MainFormInstance.MainForm);
+                        }
+                    });
             }
         }
 
@@ -1947,20 +1954,26 @@ namespace Brarovo.UI.Editions
 
         public static void OnExportToStoreHouse()
         {
-            var dlg = new ExportToStoreHouseDialog();
-            dlg.ShowDialog(MainFormInstance.MainForm);
+            using (var dlg = new ExportToStoreHouseDialog())
+            {
+                dlg.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         public static void OnImportFromRKeeper()
         {
-            var dlg = new ImportFromRKeeperDialog();
-            dlg.ShowDialog(MainFormInstance.MainForm);
+            using (var dlg = new ImportFromRKeeperDialog())
+            {
+                dlg.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         public static void OnImportFromPDS()
         {
-            var dlg = new ImportFromPDSDialog();
-            dlg.ShowDialog(MainFormInstance.MainForm);
+            using (var dlg = new ImportFromPDSDialog())
+            {
+                dlg.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         /// <summary>
@@ -1976,7 +1989,10 @@ namespace Brarovo.UI.Editions
                                 Config = CardReaderConfig.Instance,
                                 DataTerminalConfig = DataTerminalDriverConfig.INSTANCE
                             };
-            input.ShowDialog(MainFormInstance.MainForm);
+            using (input)
+            {
+                input.ShowDialog(MainFormInstance.MainForm);
+            }
             CardProcessor.INSTANCE.CreateKeyProcessor(Loader.GetBackOfficeProcessors(), CardReaderConfig.Instance, ReaderDevicesConfig.Instance);
             CardProcessor.INSTANCE.Attach();
         }
@@ -2017,8 +2033,10 @@ namespace Brarovo.UI.Editions
 
         private static void OnShowAboutClick()
         {
-            AboutForm form = new AboutForm();
-            form.ShowDialog(MainFormInstance.MainForm);
+            using (AboutForm form = new AboutForm())
+            {
+                form.ShowDialog(MainFormInstance.MainForm);
+            }
         }
 
         /// <summary>
@@ -2147,13 +2165,9 @@ namespace Brarovo.UI.Editions
 
                     if (menuItem is MenuPermSubGroupLabel)
                     {
-                        if (currentSubGroupLabel != null)
-                        {
-                            // This sets the new label's own element from the previous subgroup's
-                            // flag. The label element is later overwritten by the items that
-                            // follow it, but a label with no items after it keeps this value.
-                            itemPair.NavBarItem.Visible = innerSubGroupItemVisible;
-                        }
+                        // The label starts hidden; the items that follow it show it when one of
+                        // them is visible, so a label with no items after it stays hidden.
+                        itemPair.NavBarItem.Visible = false;
                         currentSubGroupLabel = (MenuPermSubGroupLabel)menuItem;
                         currentSubGroupLabelNavBarItem = itemPair.NavBarItem;
                         innerSubGroupItemVisible = false;
@@ -2318,22 +2332,38 @@ namespace Brarovo.UI.Editions
         private static void FrontOrRunProgram(string dir, string file)
         {
             Process[] processes = Process.GetProcesses();
-            foreach (Process process in processes)
+            try
             {
-                // Processes with no main window title are skipped, which also passes over the many
-                // background processes. The match is on the end of the module path, ignoring case,
-                // so a different executable whose name ends the same way would also match. For
-                // processes that cannot be read, MainModule can throw; the callers catch this and
-                // show the error message.
-                if (process.MainWindowTitle.Length > 0 && process.MainModule.FileName.ToLowerInvariant().EndsWith(file.ToLowerInvariant()))
+                foreach (Process process in processes)
                 {
-                    SwitchToThisWindow(process.MainWindowHandle, true);
-                    return;
+                    // Processes with no main window title are skipped, which also passes over the many
+                    // background processes. The match is on the end of the module path, ignoring case,
+                    // so a different executable whose name ends the same way would also match. A
+                    // process whose module cannot be read (rights, bitness) or that has just exited
+                    // is not the program, and the search goes on.
+                    bool isProgram;
+                    try
+                    {
+                        isProgram = process.MainWindowTitle.Length > 0 && process.MainModule.FileName.ToLowerInvariant().EndsWith(file.ToLowerInvariant());
+                    }
+                    catch (Exception e) when (e is Win32Exception || e is InvalidOperationException)
+                    {
+                        isProgram = false;
+                    }
+                    if (isProgram)
+                    {
+                        SwitchToThisWindow(process.MainWindowHandle, true);
+                        return;
+                    }
                 }
+            }
+            finally
+            {
+                Array.ForEach(processes, process => process.Dispose());
             }
             // Runs only when no windowed instance was found. An already running instance is
             // brought to the front instead of starting a second one.
-            Process.Start(Path.Combine(dir, file));
+            Process.Start(Path.Combine(dir, file))?.Dispose();
         }
 
         #region BraratroDJ

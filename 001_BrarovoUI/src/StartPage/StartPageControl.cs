@@ -143,6 +143,9 @@ namespace Brarovo.UI.StartPage
         catch (ObjectDisposedException)
         {
         }
+        catch (AggregateException e) when (e.Flatten().InnerExceptions.All(inner => inner is ObjectDisposedException))
+        {
+        }
       });
     }
 
