@@ -61,7 +61,8 @@ namespace Brarovo.Tests
             Config.File["Component.Front"] = "/bin/true";
             Assert.Equal("/bin/true", InstallerHelper.GetRmsComponent(RmsComponentId.Front).ExecutableFilePath);
             // Processes that start and end while the list is read are passed over, and no click tells
-            // that the program could not be started. The answers left unused are expected.
+            // that the program could not be started. The answers left unused are expected. The pause
+            // lets each started /bin/true end, as Mono gives every process a window title.
             var messages = 0;
             var busy = Process.Start("sh", "-c 'while true; do /bin/sleep 0; done'");
             Record.Exception(() => Ui.WithDialogs(() => { for (var i = 0; i < 10; i++) { NavigationPanelFullHelper.FrontOffice.Click(); Thread.Sleep(100); } },
