@@ -126,7 +126,7 @@ namespace Brarovo.Tests
             var pages = Ui.All<TabControl>(main).Single().TabPages;
             Assert.Equal(tabs.Select(i => i.Tab.Id).Union(new[] { "StartPage" }).Count(), pages.Count);
             Assert.Equal(3, items.OfType<MenuItem>().Count(i => i.Tab == null && i.Action == null && !(i is MenuPermSubGroupLabel)));
-            Assert.Equal(0x271, NavigationPanelFullHelper.IndependentPriceList.Tab.Number);
+            Assert.Equal(625, NavigationPanelFullHelper.IndependentPriceList.Tab.Number);
             Assert.IsType<Brarovo.UI.MenuManagement.PriceLists.IndependentPriceListControl>(NavigationPanelFullHelper.IndependentPriceList.Tab.CreateControl());
             Assert.Equal(218, ChainNavigationPanelFullHelper.CorporationConceptions.Tab.Number);
         }

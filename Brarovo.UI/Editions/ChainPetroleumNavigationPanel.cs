@@ -204,7 +204,7 @@ namespace Brarovo.UI.Editions
             new MenuPermGroup(CommonBackOfficeResources.NavigationPanelGroupAdministration, new []
             {
                 NavigationPanelFullHelper.AdministrationSystemSettings,
-                ChainNavigationPanelFullHelper.DbMaitenance,
+                ChainNavigationPanelFullHelper.DbMaintenance,
                 NavigationPanelFullHelper.AdministrationChangePassword,
                 NavigationPanelFullHelper.AdministrationSetupDevices,  
                 NavigationPanelFullHelper.AdministrationPersonnelPermission,               
@@ -313,7 +313,7 @@ namespace Brarovo.UI.Editions
                 return new MenuMDItem(new CertificatesGridTab(ChainBackOfficeResources.NavPanelMICertificates), MenuMDItem.MultiDepartmentShowMode.AlwaysCurrentDepartment);
             }
         }        
-        public static MenuPermItem DbMaitenance
+        public static MenuPermItem DbMaintenance
         {
             get
             {

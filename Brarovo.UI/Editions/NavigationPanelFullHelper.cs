@@ -130,7 +130,7 @@ namespace Brarovo.UI.Editions
         {
             get
             {
-                return new MenuBraratroLiteExcludedPermItem(new PayInOutTypeManagerTab(CommonBackOfficeResources.NavigationPanelMenuItemPayInOutType), Permission.CAN_ACCESS_TO_PAY_IN_OUT.AsSequence());;
+                return new MenuBraratroLiteExcludedPermItem(new PayInOutTypeManagerTab(CommonBackOfficeResources.NavigationPanelMenuItemPayInOutType), Permission.CAN_ACCESS_TO_PAY_IN_OUT.AsSequence());
             }
         }
 
@@ -353,7 +353,7 @@ namespace Brarovo.UI.Editions
             get
             {
                 return new MenuPermItem(
-                    new ProductItemCategoryManagerTab(CommonBackOfficeResources.NavigationPanelMenuItemProductItemCategoryManager, 0xf4),
+                    new ProductItemCategoryManagerTab(CommonBackOfficeResources.NavigationPanelMenuItemProductItemCategoryManager, 244),
                     visibleConditions: new RegionalFeatureVisibleCondition(RegionalFeatureId.ENFORCE_FZ54_PRODUCT_ITEM_CATEGORY).AsSequence());
             }
         }
@@ -368,7 +368,7 @@ namespace Brarovo.UI.Editions
             get
             {
                 return new MenuPermItem(
-                    new TypedTabPage<IndependentPriceListControl>(CommonBackOfficeResources.NavigationPanelMenuItemIndependentPriceList, 0x271));
+                    new TypedTabPage<IndependentPriceListControl>(CommonBackOfficeResources.NavigationPanelMenuItemIndependentPriceList, 625));
             }
         }
 
@@ -806,7 +806,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new TypedTabPage<Brarovo.UI.PaymentSchedule.PaymentScheduleManagerControl>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemPaymentSchedule, 0x19f),
+                        CommonBackOfficeResources.NavigationPanelMenuItemPaymentSchedule, 415),
                     new[] {Permission.CAN_VIEW_SCHEDULED_PAYMENTS_CHART});
             }
         }
@@ -827,7 +827,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new TypedTabPage<Brarovo.UI.PaymentSchedule.PaymentsManagerControl>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFinancesPaymentsManager, 0x19e),
+                        CommonBackOfficeResources.NavigationPanelMenuItemFinancesPaymentsManager, 414),
                     new[] {Permission.CAN_VIEW_SCHEDULED_PAYMENTS_REQUEST, Permission.CAN_VIEW_SCHEDULED_PAYMENTS, Permission.CAN_VIEW_SCHEDULED_INCOMINGS});
             }
         }
@@ -868,7 +868,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new TypedTabPage<SalesAnalysisControl>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFinancesAbcXyzAnalysis, 0x74, SalesAnalysisControlMode.AbcXyzAnalysis.ToString()),
+                        CommonBackOfficeResources.NavigationPanelMenuItemFinancesAbcXyzAnalysis, 116, SalesAnalysisControlMode.AbcXyzAnalysis.ToString()),
                     new[] {Permission.CAN_ACCESS_REPORTS, Permission.CAN_ACCESS_SALES_REPORTS},
                     null,
                     MenuPermItem.ItemShowMode.HideIfNotEnoughPermission);
@@ -881,7 +881,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new FoodcostAbcXyzAnalysisTab(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostAbcXyzAnalysis, 0x75));
+                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostAbcXyzAnalysis, 117));
             }
         }
 
@@ -1345,7 +1345,7 @@ namespace Brarovo.UI.Editions
                             CommonBackOfficeResources.DeliveryReports,
                             OlapReports.DELIVERIES,
                             false,
-                            0x1fd)
+                            509)
                         ,
                         OlapReports.DELIVERIES.Permission.AsSequence(),
                         new IMenuItemVisibleCondition[]
@@ -1384,7 +1384,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new TypedTabPage<FoodcostWizardControl>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostWizard, 0x26e));
+                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostWizard, 622));
             }
         }
 
@@ -1394,7 +1394,7 @@ namespace Brarovo.UI.Editions
             {
                 return new MenuPermItem(
                     new TypedTabPage<FoodcostPriceDynamicsControl>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostPriceDynamics, 0x26f));
+                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostPriceDynamics, 623));
             }
         }
 
@@ -1404,7 +1404,7 @@ namespace Brarovo.UI.Editions
             { 
                 return new MenuPermItem(
                     new TypedTabPage<FoodcostWhatIfAnalysisManager>(
-                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostWhatIf, 0x270)); 
+                        CommonBackOfficeResources.NavigationPanelMenuItemFoodcostWhatIf, 624)); 
             }
         }
 
@@ -1763,7 +1763,7 @@ namespace Brarovo.UI.Editions
             }
         }
 
-        public static MenuPermItem DeliveryConformation
+        public static MenuPermItem DeliveryConfirmation
         {
             get
             {
