@@ -78,7 +78,7 @@ namespace Brarovo.UI.NomenclatureManagement
 
             brarovoGridBarcode.DataSource = records;
 
-            itemGenerateAll.Click += contextMenuSaveAll_Click;
+            itemGenerateAll.Click += itemGenerateAll_Click;
 
             brarovoGridBarcode.ContextMenuItems.Add( itemGenerateAll );
 
@@ -219,10 +219,10 @@ namespace Brarovo.UI.NomenclatureManagement
                         {
                             // Other records are rebound by Id to the fresh container instance, so
                             // edits to that container's count and name apply to them.
-                            var innerConatiner = containers.FirstOrDefault( c => c.Id == record.Container.Id );
-                            if( innerConatiner != null )
+                            var innerContainer = containers.FirstOrDefault( c => c.Id == record.Container.Id );
+                            if( innerContainer != null )
                             {
-                                record.Container = innerConatiner;
+                                record.Container = innerContainer;
                             }
                         }
                     }
@@ -254,11 +254,11 @@ namespace Brarovo.UI.NomenclatureManagement
             }
         }
 
-        private void UpdateData( ProductEditorMeasureUnits containers )
+        private void UpdateData( ProductEditorMeasureUnits containersPage )
         {
             // When the balance-for-sell box is checked, every barcode record is cleared rather
             // than remapped.
-            UpdateData( containers.CurrentContainers, containers.checkEditBalanceForSell.Checked );
+            UpdateData( containersPage.CurrentContainers, containersPage.checkEditBalanceForSell.Checked );
         }
 
         private bool ValidateRecord( Record record, out string errorMessage )
@@ -435,7 +435,7 @@ namespace Brarovo.UI.NomenclatureManagement
             }
         }
 
-        private void contextMenuSaveAll_Click( object sender, EventArgs e )
+        private void itemGenerateAll_Click( object sender, EventArgs e )
         {
             foreach( var record in records )
             {

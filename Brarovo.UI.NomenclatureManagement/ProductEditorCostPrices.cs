@@ -78,8 +78,6 @@ namespace Brarovo.UI.NomenclatureManagement
           map[dt] = new AssemblyChartCostPrices();
         map[dt].AssemblyChartIds.UnionWith(assemblyChart.Id.AsSequence());
       }
-      Guid capturedId = assemblyChart.Id;
-      DateTime capturedDateTime = dt;
       var call = ServiceClientFactory.StoreService.GetProductCostPricesByAssemblyChartsAndDate(BackofficeNomenclatureCache.Department, assemblyChart, dt, true);
       // Service values replace cached ones, and cached keys the service did not return are kept.
       // Example: cached {A:1, B:2} plus result {B:3, C:4} gives {A:1, B:3, C:4}. If the date entry
@@ -87,8 +85,8 @@ namespace Brarovo.UI.NomenclatureManagement
       call.CallAsync(serviceResult => {
         lock (mutex) {
           AssemblyChartCostPrices oldValue;
-          if (map.TryGetValue(capturedDateTime, out oldValue))
-            map[capturedDateTime].CostPrices = oldValue.CostPrices.Union(serviceResult).GroupBy(o => o.Key).ToDictionary(o => o.Key, o => {
+          if (map.TryGetValue(dt, out oldValue))
+            map[dt].CostPrices = oldValue.CostPrices.Union(serviceResult).GroupBy(o => o.Key).ToDictionary(o => o.Key, o => {
               if (!serviceResult.ContainsKey(o.Key))
                 return o.Select(kvp => kvp.Value).FirstOrDefault();
               return serviceResult[o.Key];
@@ -97,7 +95,7 @@ namespace Brarovo.UI.NomenclatureManagement
       }, (error, exception) => {
         if (error) {
           // Unmarking the chart lets a later call for this date retry the request.
-          ClearOldCostPrices(capturedId.AsSequence());
+          ClearOldCostPrices(assemblyChart.Id.AsSequence());
           GuiExceptionHandler.ShowExceptionForm(exception, MainFormInstance.MainForm, false);
         }
       });

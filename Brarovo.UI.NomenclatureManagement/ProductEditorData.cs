@@ -160,9 +160,8 @@ namespace Brarovo.UI.NomenclatureManagement
         suppliers.ForEach(supplier => supplierInfoRecords.Add(
           new SupplierInfoTreeRecord(supplier, SupplierPrices.FirstOrDefault(p => p.Supplier.Equals(supplier)))));
 
-        foreach (SupplierPriceList supplierPriceList in SupplierPrices)
+        foreach (SupplierPriceList priceList in SupplierPrices)
         {
-          SupplierPriceList priceList = supplierPriceList;
           List<SupplierPriceListItem> items = priceList.AllNotDeletedItems<SupplierPriceListItem>()
             .Where(i => i.NativeProduct.Id == Product.Id && UserHelper.IsVisible(priceList.Supplier))
             .ToList();
