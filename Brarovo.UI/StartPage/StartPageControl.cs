@@ -86,12 +86,12 @@ namespace Brarovo.UI.StartPage
 
     private static void SetThreadCultures()
     {
-      System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = Localizer.Culture;
+      Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture = Localizer.Culture;
     }
 
     private void StartPageControl_Load(object sender, EventArgs e)
     {
-      ((DevExpress.XtraTab.XtraTabPage)TabManager.INSTANCE.GetTabById("StartPage")).Image = CommonBackOfficeResources.startpage_tab_icon;
+      TabManager.INSTANCE.GetTabById("StartPage").Image = CommonBackOfficeResources.startpage_tab_icon;
 
       this.StartBackgroundTask(context =>
       {
